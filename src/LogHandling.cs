@@ -1,0 +1,8 @@
+using com.dratetor.exception ;
+
+namespace com.dratetor.log{
+	/// <summary>
+	/// Summary description for LogHandling.
+	/// </summary>
+	public delegate void LogHandling( LZException lzex ) ;
+}

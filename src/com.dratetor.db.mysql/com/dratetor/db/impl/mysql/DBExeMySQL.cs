@@ -1,0 +1,287 @@
+#define MySQL
+#region
+#if MySQL
+namespace com.dratetor.db
+{
+	using System;
+	using System.Data;
+    using System.Data.SqlClient;
+    using com.dratetor.util;
+	//
+	using RetValParameter = MySql.Data.MySqlClient.MySqlParameter;
+	using ProgParameter = MySql.Data.MySqlClient.MySqlParameter;
+
+	/*************************************************
+	 *DBExeMySQL
+	 ************************************************/
+	internal class DBExeMySQL:DBExeImpl
+	{
+    
+		public DBExeMySQL(string ptConnectionPoolName):base(ptConnectionPoolName)
+		{
+		}    
+		
+		public override void beginTrans()
+		{
+			base.beginTrans();
+			try
+			{
+				if(!sfTransactionFlag)
+				{
+					writeLogger("[SQLServer]["+this.ConnectionPoolName+"]トランザクション開始しました。");
+				}
+			}
+			catch(Exception e)
+			{
+				this.soTrans=null;
+				throw e;
+			}
+		}
+
+		public override void commitTrans()
+		{
+			base.commitTrans();
+			try
+			{
+				if(!sfTransactionFlag&&soTrans!=null)
+				{
+					soTrans=null;
+					writeLogger("[SQLServer]["+this.ConnectionPoolName+"]トランザクションコミットしました。");
+				}
+			}
+			catch(Exception e)
+			{
+				this.soTrans=null;
+				throw e;
+			}
+		}
+
+		public override void rollbackTras()
+		{
+			base.rollbackTras();
+			try
+			{
+				if(!sfTransactionFlag&&soTrans!=null)
+				{
+					soTrans=null;
+					writeLogger("[SQLServer]["+this.ConnectionPoolName+"]トランザクションロールバックしました。");
+				}
+			}
+			catch(Exception e)
+			{
+				this.soTrans=null;
+				throw e;
+			}
+		}
+
+
+		public override MarshalByRefObject getDataReader(String ptSqlStr)
+		{
+			base.getDataReader(ptSqlStr);
+			MySql.Data.MySqlClient.MySqlCommand objCommand=new MySql.Data.MySqlClient.MySqlCommand();
+			try
+			{
+				if(soConn!=null)
+				{
+					objCommand.Connection= (MySql.Data.MySqlClient.MySqlConnection)soConn.getConnection();
+					objCommand.CommandType=System.Data.CommandType.Text;
+					objCommand.CommandText=ptSqlStr;
+					foreach(object param in soCommandParameters)
+					{
+						objCommand.Parameters.Add(param);
+					}
+					soCommandParameters.Clear();
+				
+					return objCommand.ExecuteReader();
+				}
+				return null;
+			}
+			catch(Exception e)
+			{
+				throw e;
+			}
+		}
+
+		public override DataSet getDataSet(string ptSqlStr)
+		{
+			base.getDataSet(ptSqlStr);
+			MySql.Data.MySqlClient.MySqlDataAdapter dataAdapter=new MySql.Data.MySqlClient.MySqlDataAdapter();
+			DataSet objDataSet=new DataSet();
+			MySql.Data.MySqlClient.MySqlCommand objCommand=new MySql.Data.MySqlClient.MySqlCommand();
+			try
+			{
+				if(soConn!=null)
+				{
+					objCommand.Connection= (MySql.Data.MySqlClient.MySqlConnection)soConn.getConnection();
+					objCommand.CommandType=System.Data.CommandType.Text;
+					objCommand.CommandText=ptSqlStr;
+					foreach(object param in soCommandParameters)
+					{
+						objCommand.Parameters.Add(param);
+					}
+					soCommandParameters.Clear();
+					dataAdapter.SelectCommand=objCommand;
+					dataAdapter.Fill(objDataSet);
+					if(objDataSet!=null && objDataSet.Tables.Count>0)
+					{
+						if(SystemUtil.IsLogSqlTrue())
+						{
+							writeLogger("抽出した件数＝"+objDataSet.Tables[0].Rows.Count);
+						}
+					}
+					return objDataSet;
+				}
+				return null;
+			}
+			catch(Exception e)
+			{
+				throw e;
+			}
+		}
+
+		public override int executeUpdate(String ptSqlStr)
+		{
+			base.executeUpdate(ptSqlStr);
+			MySql.Data.MySqlClient.MySqlCommand objCommand=new MySql.Data.MySqlClient.MySqlCommand();
+			int num=0;
+			try
+			{
+				if(soConn!=null)
+				{
+					objCommand.Connection= (MySql.Data.MySqlClient.MySqlConnection)soConn.getConnection();
+					objCommand.CommandType=System.Data.CommandType.Text;
+					objCommand.CommandText=ptSqlStr;
+					foreach(object param in soCommandParameters)
+					{
+						objCommand.Parameters.Add(param);
+					}
+					soCommandParameters.Clear();
+					num=0;
+					num=objCommand.ExecuteNonQuery();
+					if(SystemUtil.IsLogSqlTrue())
+					{
+						writeLogger(GetLogMsgBySQL(ptSqlStr)+num);
+					}
+					return num;
+				}
+				throw new Exception("コネクション対象はNULLです。");
+			}
+			catch(Exception e)
+			{
+				throw e;
+			}
+		}
+
+		public override MarshalByRefObject getDataReaderSP(string storedProcedureName)
+		{
+			base.getDataReaderSP(storedProcedureName);
+			MySql.Data.MySqlClient.MySqlCommand objCommand=new MySql.Data.MySqlClient.MySqlCommand();
+			MySql.Data.MySqlClient.MySqlDataReader objSqlDataReader=null;
+			try
+			{
+				if(soConn!=null)
+				{
+					objCommand.Connection= (MySql.Data.MySqlClient.MySqlConnection)soConn.getConnection();
+					objCommand.CommandType=System.Data.CommandType.StoredProcedure;
+					objCommand.CommandText=storedProcedureName;
+					foreach(object param in soCommandParameters)
+					{
+						objCommand.Parameters.Add(param);
+					}
+					soCommandParameters.Clear();
+					objSqlDataReader=objCommand.ExecuteReader();
+					soDbParameterCollection=objCommand.Parameters;
+					return objSqlDataReader;
+				}
+				return null;
+			}
+			catch(Exception e)
+			{
+				throw e;
+			}
+			finally
+			{
+				LogOutSPEnd(storedProcedureName);
+			}
+		}
+
+		public override DataSet getDataSetSP(string storedProcedureName)
+		{
+			base.getDataSetSP(storedProcedureName);
+			MySql.Data.MySqlClient.MySqlDataAdapter dataAdapter=new MySql.Data.MySqlClient.MySqlDataAdapter();
+			DataSet objDataSet=new DataSet();
+			MySql.Data.MySqlClient.MySqlCommand objCommand=new MySql.Data.MySqlClient.MySqlCommand();
+			try
+			{
+				if(soConn!=null)
+				{
+					objCommand.Connection= (MySql.Data.MySqlClient.MySqlConnection)soConn.getConnection();
+					objCommand.CommandType=System.Data.CommandType.StoredProcedure;
+					objCommand.CommandText=storedProcedureName;
+					foreach(object param in soCommandParameters)
+					{
+						objCommand.Parameters.Add(param);
+					}
+					soCommandParameters.Clear();
+					dataAdapter.SelectCommand=objCommand;
+					dataAdapter.Fill(objDataSet);
+					soDbParameterCollection=objCommand.Parameters;
+					return objDataSet;
+				}
+				return null;
+			}
+			catch(Exception e)
+			{
+				throw e;
+			}
+			finally
+			{
+				LogOutSPEnd(storedProcedureName);
+			}
+		}
+
+		public override int executeUpdateSP(string storedProcedureName)
+		{
+			base.executeUpdateSP(storedProcedureName);
+			MySql.Data.MySqlClient.MySqlCommand objCommand=new MySql.Data.MySqlClient.MySqlCommand();
+			try
+			{
+				if(soConn!=null)
+				{
+					objCommand.Connection= (MySql.Data.MySqlClient.MySqlConnection)soConn.getConnection();
+					objCommand.CommandType=System.Data.CommandType.StoredProcedure;
+					objCommand.CommandText=storedProcedureName;
+					foreach(object param in soCommandParameters)
+					{
+						objCommand.Parameters.Add(param);
+					}
+					soCommandParameters.Clear();
+					string parameterRetVal="@RetVal_0980827381";//戻り値を取得するためのパラメータ名
+					RetValParameter objParameter=new RetValParameter(parameterRetVal,SqlDbType.Int);
+					objParameter.Direction=ParameterDirection.ReturnValue;
+					objCommand.Parameters.Add(objParameter);
+					objCommand.ExecuteNonQuery();
+					soDbParameterCollection=objCommand.Parameters;
+					//戻り値を取得する（ストアドプロシージャの戻り値）
+					return int.Parse(DBUtil.convertNull(objCommand.Parameters[parameterRetVal].Value,"INTEGER").ToString());
+				}
+				throw new Exception("コネクション対象はNULLです。");
+			}
+			catch(Exception e)
+			{
+				throw e;
+			}
+			finally
+			{
+				LogOutSPEnd(storedProcedureName);
+			}
+		}
+
+		public override object getCommandParameterValue(string parameterName)
+		{
+			return ((MySql.Data.MySqlClient.MySqlParameterCollection)soDbParameterCollection)[parameterName].Value;
+		}
+	}
+}
+#endif
+#endregion

@@ -1,0 +1,68 @@
+using System;
+
+namespace com.dratetor.util
+{
+  public class RandomUtil
+  {
+    public RandomUtil()
+    {
+    }
+
+    /// <summary>
+    /// 乱数を取得する
+    /// </summary>
+    /// <param name="numbercount"></param>
+    /// <returns></returns>
+    public static string NumberValue(int numbercount)
+    {
+      System.Threading.Thread.Sleep(1);
+      Random ram = new Random((int) DateTime.Now.Ticks);
+      string strReturn="";
+      int i;
+      for(i=0;i<numbercount;i++)
+      {
+        strReturn=strReturn+ram.Next(0,10).ToString();
+   
+      }
+      return strReturn;
+    }
+
+    /// <summary>
+    /// 発生乱数の文字列
+    /// </summary>
+    /// <param name="numbercount">桁数</param>
+    /// <returns></returns>
+    public static string StringValue(int numbercount)
+    {
+      string codestring="abcdefghijklmnopqrstuvwxyzABCDEFGHIZKLMNOPQRSTUVWXYZ";
+      string strReturn="";
+      System.Threading.Thread.Sleep(1);
+      Random ram = new Random((int) DateTime.Now.Ticks);
+      int i;
+      for(i=0;i<numbercount;i++)
+      {
+        strReturn=strReturn+codestring[ram.Next(0,codestring.Length)];
+      }
+      return strReturn;
+    }
+
+    /// <summary>
+    /// 発生乱数の文字列
+    /// </summary>
+    /// <param name="numbercount">桁数</param>
+    /// <returns></returns>
+    public static string StringNumberValue(int numbercount)
+    {
+      string codestring="abcdefghijklmnopqrstuvwxyzABCDEFGHIZKLMNOPQRSTUVWXYZ0123456789";
+      string strReturn="";
+      System.Threading.Thread.Sleep(1);
+      Random ram = new Random((int) DateTime.Now.Ticks);
+      int i;
+      for(i=0;i<numbercount;i++)
+      {
+        strReturn=strReturn+codestring[ram.Next(0,codestring.Length)];
+      }
+      return strReturn;
+    }
+  }
+}

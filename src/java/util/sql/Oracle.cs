@@ -1,0 +1,39 @@
+using System;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Data.SqlClient;
+
+namespace com.dratetor.util.sql
+{
+	internal class Oracle:DBSQL
+	{
+		public Oracle()
+		{
+		}
+
+		protected override string GetSQLFormatBySQLType(SQLDataType sqltypename, Object value)
+		{
+			string rtn = value.ToString();
+			switch (sqltypename)
+			{
+
+				case SQLDataType.BOOLEAN:
+					rtn = value.ToString();
+					break;
+				case SQLDataType.NUMBER:
+					rtn = value.ToString();
+					break;
+				case SQLDataType.STRING:
+					rtn = "'" + Util.DBUtil.chgQuote(value.ToString()) + "'";
+					break;
+				case SQLDataType.DATE:
+					rtn = "TO_DATE('" + value.ToString() + "', 'YYYY/MM/DD HH24:MI:SS')";
+					break;
+				default:
+					break;
+			}
+			return rtn;
+		}
+	}
+}

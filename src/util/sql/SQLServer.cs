@@ -1,0 +1,38 @@
+using System;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Data.SqlClient;
+
+namespace com.dratetor.util.sql
+{
+	internal class SQLServer : DBSQL
+	{
+		public SQLServer()
+		{
+		}
+
+		protected override string GetSQLFormatBySQLType(SQLDataType sqltypename, Object value)
+		{
+			string rtn = value.ToString();
+			switch (sqltypename)
+			{
+				case SQLDataType.BOOLEAN:
+					rtn = value.ToString();
+					break;
+				case SQLDataType.NUMBER:
+					rtn = value.ToString();
+					break;
+				case SQLDataType.STRING:
+					rtn = "'" + Util.DBUtil.chgQuote(value.ToString()) + "'";
+					break;
+				case SQLDataType.DATE:
+					rtn = "'" + value.ToString() + "'";
+					break;
+				default:
+					break;
+			}
+			return rtn;
+		}
+	}
+}
