@@ -137,7 +137,8 @@ namespace com.dratetor.server.xml
 
 									ApplicationConfig.ServerLogSetup = moServerLog;
 
-									Application.AppServerLogPath = moServerLog.LogPath + Application.AppServerLogPath;
+									FileUtil.createDirectory(moServerLog.LogPath);
+									Application.AppServerLogPath = moServerLog.LogPath + Application.DefaultAppServerLogPath;
 
 									break;
 

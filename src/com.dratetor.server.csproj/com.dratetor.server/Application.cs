@@ -21,7 +21,7 @@ namespace com.dratetor.server
 	/// </remarks>
 	public class Application 
 	{
-		private const string DefaultAppServerLogPath = "appserver.log";
+		internal const string DefaultAppServerLogPath = "appserver.log";
 
 		internal static string AppServerLogPath = DefaultAppServerLogPath;
 
@@ -133,7 +133,7 @@ namespace com.dratetor.server
 
 		private static string getAppServerLogPath()
 		{
-			return  "c:\\appserver.log";
+			return  AppServerLogPath;
 		}
 
 		/// <summary>

@@ -6,7 +6,6 @@ using System.Data.Odbc;
 
 using com.dratetor.io;  
 using com.dratetor.db.pool;
-using com.dratetor.resource;
 
 namespace com.dratetor.db.sql.impl
 {

@@ -7,7 +7,6 @@ using Oracle.DataAccess.Client;
 
 using com.dratetor.io;  
 using com.dratetor.db.pool;
-using com.dratetor.resource;
 
 namespace com.dratetor.db.sql.impl
 {

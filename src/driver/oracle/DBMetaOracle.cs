@@ -9,7 +9,6 @@ using Oracle.DataAccess.Client;
 using com.dratetor.db.sql.impl;
 using com.dratetor.exception;
 using com.dratetor.db;
-using com.dratetor.resource;
 using com.dratetor.util;
 
 namespace com.dratetor.db.meta

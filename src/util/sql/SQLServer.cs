@@ -24,7 +24,7 @@ namespace com.dratetor.util.sql
 					rtn = value.ToString();
 					break;
 				case SQLDataType.STRING:
-					rtn = "'" + Util.DBUtil.chgQuote(value.ToString()) + "'";
+					rtn = "'" + DBUtil.chgQuote(value.ToString()) + "'";
 					break;
 				case SQLDataType.DATE:
 					rtn = "'" + value.ToString() + "'";

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 
-using com.dratetor.db.mysql;
 using com.dratetor.db.sql;
 using com.dratetor.exception;
 using com.dratetor.db.sql.impl;

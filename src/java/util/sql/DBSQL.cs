@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 
 namespace com.dratetor.util.sql
 {
-	internal abstract class DBSQL:com.dratetor.root.BaseObject
+	internal abstract class DBSQL:BaseObject
 	{
         public DBSQL()
 		{

@@ -25,7 +25,7 @@ namespace com.dratetor.util.sql
 					rtn = value.ToString();
 					break;
 				case SQLDataType.STRING:
-					rtn = "'" + Util.DBUtil.chgQuote(value.ToString()) + "'";
+					rtn = "'" + DBUtil.chgQuote(value.ToString()) + "'";
 					break;
 				case SQLDataType.DATE:
 					rtn = "TO_DATE('" + value.ToString() + "', 'YYYY/MM/DD HH24:MI:SS')";

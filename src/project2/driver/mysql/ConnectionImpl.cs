@@ -7,7 +7,6 @@ using System.ComponentModel;
 
 using com.dratetor.io;  
 using com.dratetor.db.pool;
-using com.dratetor.resource;
 using MySql.Data.MySqlClient;
 using System.Data;
 namespace com.dratetor.db.sql.impl
