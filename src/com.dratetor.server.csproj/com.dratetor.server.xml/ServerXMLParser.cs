@@ -137,7 +137,6 @@ namespace com.dratetor.server.xml
 
 									ApplicationConfig.ServerLogSetup = moServerLog;
 
-									FileUtil.createDirectory(moServerLog.LogPath);
 									Application.AppServerLogPath = moServerLog.LogPath + Application.DefaultAppServerLogPath;
 
 									break;

@@ -133,6 +133,7 @@ namespace com.dratetor.server
 
 		private static string getAppServerLogPath()
 		{
+			FileUtil.createDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(AppServerLogPath)));
 			return  AppServerLogPath;
 		}
 

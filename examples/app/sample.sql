@@ -1,0 +1,7 @@
+CREATE DATABASE IF NOT EXISTS dratetor_sample;
+CREATE USER IF NOT EXISTS 'dratetor'@'127.0.0.1' IDENTIFIED BY 'dratetor';
+GRANT ALL ON dratetor_sample.* TO 'dratetor'@'127.0.0.1';
+USE dratetor_sample;
+DROP TABLE IF EXISTS ITEM;
+CREATE TABLE ITEM (ID INT PRIMARY KEY, NAME VARCHAR(40), PRICE DECIMAL(8,2));
+INSERT INTO ITEM VALUES (1, 'Apple', 1.20), (2, 'Bread', 2.50), (3, 'Cheese', 4.75);
