@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs what the tests need from Debian's packages, starts PostgreSQL and MariaDB on
-# 127.0.0.1 and creates the test database and user (dratetor / dratetor) on both.
+# 127.0.0.1 and creates the test database, user (dratetor / dratetor), tables and procedures on both.
 set -e
 need=""
 for p in mono-complete mariadb-server unixodbc odbc-postgresql; do
@@ -12,10 +12,7 @@ if [ -n "$need" ]; then
 fi
 pg_ctlcluster 15 main start 2>/dev/null || true
 service mariadb start >/dev/null
-mariadb -e "CREATE DATABASE IF NOT EXISTS dratetor_test;
-  CREATE USER IF NOT EXISTS 'dratetor'@'127.0.0.1' IDENTIFIED BY 'dratetor';
-  CREATE USER IF NOT EXISTS 'dratetor'@'localhost' IDENTIFIED BY 'dratetor';
-  GRANT ALL ON dratetor_test.* TO 'dratetor'@'127.0.0.1';
-  GRANT ALL ON dratetor_test.* TO 'dratetor'@'localhost';"
+mariadb < "$(dirname "$0")/Dratetor.Tests/db/mysql.sql"
 su postgres -c "psql -qtc \"SELECT 1 FROM pg_roles WHERE rolname='dratetor'\" | grep -q 1 || psql -qc \"CREATE ROLE dratetor LOGIN PASSWORD 'dratetor'\""
 su postgres -c "psql -qtc \"SELECT 1 FROM pg_database WHERE datname='dratetor_test'\" | grep -q 1 || psql -qc 'CREATE DATABASE dratetor_test OWNER dratetor'"
+PGPASSWORD=dratetor PGOPTIONS=--client-min-messages=warning psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U dratetor dratetor_test -f "$(dirname "$0")/Dratetor.Tests/db/postgresql.sql"

@@ -7,6 +7,7 @@ using MySql.Data.MySqlClient;
 using MySql.Data.Types;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
+using Npgsql;
 
 using com.dratetor.db.sql;
 using com.dratetor.db.sql.impl;
@@ -1123,6 +1124,382 @@ namespace com.dratetor.db
             : base(ptConnectionPoolName)
         {
         }
+
+        public override void beginTrans()
+        {
+            base.beginTrans();
+            try
+            {
+                if (!sfTransactionFlag)
+                {
+                    soTrans = (NpgsqlTransaction)soConn.BeginTransaction();
+                    writeLogger("[PostgreSQL][" + stConnectionPoolName + "]トランザクション開始しました。");
+                }
+            }
+            catch (Exception e)
+            {
+                soTrans = null;
+                throw e;
+            }
+        }
+
+        public override void commitTrans()
+        {
+            base.commitTrans();
+            try
+            {
+                if (!sfTransactionFlag && soTrans != null)
+                {
+                    ((NpgsqlTransaction)soTrans).Commit();
+                    soTrans = null;
+                    writeLogger("[PostgreSQL][" + stConnectionPoolName + "]トランザクションコミットしました。");
+                }
+            }
+            catch (Exception e)
+            {
+                soTrans = null;
+                throw e;
+            }
+        }
+
+        public override void rollbackTras()
+        {
+            base.rollbackTras();
+            try
+            {
+                if (!sfTransactionFlag && soTrans != null)
+                {
+                    ((NpgsqlTransaction)soTrans).Rollback();
+                    soTrans = null;
+                    writeLogger("[PostgreSQL][" + stConnectionPoolName + "]トランザクションロールバックしました。");
+                }
+            }
+            catch (Exception e)
+            {
+                soTrans = null;
+                throw e;
+            }
+        }
+
+        public override MarshalByRefObject getDataReader(String ptSqlStr)
+        {
+            base.getDataReader(ptSqlStr);
+
+            NpgsqlCommand oCommand = new NpgsqlCommand();
+
+            try
+            {
+                if (soConn != null)
+                {
+                    oCommand.Connection = (NpgsqlConnection)soConn.getConnection();
+                    oCommand.CommandType = CommandType.Text;
+                    oCommand.CommandText = ptSqlStr;
+                    oCommand.CommandTimeout = GetCommandTimeOut();
+                    if (soTrans != null)
+                    {
+                        oCommand.Transaction = (NpgsqlTransaction)soTrans;
+                    }
+
+                    foreach (Object o in soCommandParameters)
+                    {
+                        oCommand.Parameters.Add(o);
+                    }
+
+                    soCommandParameters.Clear();
+
+                    return oCommand.ExecuteReader();
+                }
+
+                return null;
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        public override DataSet getDataSet(string ptSqlStr)
+        {
+            base.getDataSet(ptSqlStr);
+
+            NpgsqlDataAdapter oDA = new NpgsqlDataAdapter();
+
+            DataSet dsDataSet = new DataSet();
+
+            NpgsqlCommand oCommand = new NpgsqlCommand();
+
+            try
+            {
+                if (soConn != null)
+                {
+
+                    oCommand.Connection = (NpgsqlConnection)soConn.getConnection();
+                    oCommand.CommandType = CommandType.Text;
+                    oCommand.CommandText = ptSqlStr;
+                    oCommand.CommandTimeout = GetCommandTimeOut();
+                    if (soTrans != null)
+                    {
+                        oCommand.Transaction = (NpgsqlTransaction)soTrans;
+                    }
+                    foreach (Object o in soCommandParameters)
+                    {
+                        oCommand.Parameters.Add(o);
+                    }
+
+                    soCommandParameters.Clear();
+
+                    oDA.SelectCommand = oCommand;
+                    oDA.Fill(dsDataSet);
+                    if (dsDataSet != null && dsDataSet.Tables.Count > 0 && SystemUtil.IsLogSqlTrue())
+                    {
+                        writeLogger("抽出した件数＝" + dsDataSet.Tables[0].Rows.Count);
+                    }
+
+                    return dsDataSet;
+                }
+
+                return null;
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        public override int executeUpdate(string ptSqlStr)
+        {
+            base.executeUpdate(ptSqlStr);
+
+            NpgsqlCommand oCommand = new NpgsqlCommand();
+
+            try
+            {
+                if (soConn != null)
+                {
+                    oCommand.Connection = (NpgsqlConnection)soConn.getConnection();
+                    oCommand.CommandType = CommandType.Text;
+                    oCommand.CommandText = ptSqlStr;
+                    oCommand.CommandTimeout = GetCommandTimeOut();
+                    if (soTrans != null)
+                    {
+                        oCommand.Transaction = (NpgsqlTransaction)soTrans;
+                    }
+
+                    foreach (Object o in soCommandParameters)
+                    {
+                        oCommand.Parameters.Add(o);
+                    }
+
+                    soCommandParameters.Clear();
+                    int iCount = 0;
+                    iCount = oCommand.ExecuteNonQuery();
+                    if (SystemUtil.IsLogSqlTrue())
+                    {
+                        writeLogger(GetLogMsgBySQL(ptSqlStr) + iCount);
+                    }
+                    return iCount;
+                }
+                else
+                {
+                    throw new Exception("コネクション対象はNULLです。");
+                }
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        /// <summary>
+        /// ストーアドプロシージャを呼び出してNpgsqlDataReaderオブジェクトを取得. 
+        /// </summary>
+        /// <param name="storedProcedureName">ストーアドプロシージャ名</param>
+        /// <returns>NpgsqlDataReader</returns>
+        public override MarshalByRefObject getDataReaderSP(string storedProcedureName)
+        {
+            base.getDataReaderSP(storedProcedureName);
+
+            NpgsqlCommand oCommand = new NpgsqlCommand();
+
+            try
+            {
+                if (soConn != null)
+                {
+                    oCommand.Connection = (NpgsqlConnection)soConn.getConnection();
+                    oCommand.CommandType = CommandType.StoredProcedure;
+                    oCommand.CommandText = storedProcedureName;
+                    oCommand.CommandTimeout = GetCommandTimeOut();
+                    if (soTrans != null)
+                    {
+                        oCommand.Transaction = (NpgsqlTransaction)soTrans;
+                    }
+
+                    foreach (Object o in soCommandParameters)
+                    {
+                        oCommand.Parameters.Add(o);
+                    }
+
+                    soCommandParameters.Clear();
+
+                    NpgsqlDataReader oReader = oCommand.ExecuteReader();
+                    soDbParameterCollection = oCommand.Parameters;
+
+                    return oReader;
+                }
+                else
+                {
+                    return null;
+                }
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+            finally
+            {
+                LogOutSPEnd(storedProcedureName);
+            }
+        }
+
+        /// <summary>
+        /// ストーアドプロシージャを呼び出してDataSetオブジェクトを取得. 
+        /// </summary>
+        /// <param name="storedProcedureName">ストーアドプロシージャ名</param>
+        /// <returns>DataSet</returns>
+        public override DataSet getDataSetSP(string storedProcedureName)
+        {
+            base.getDataSetSP(storedProcedureName);
+
+            NpgsqlDataAdapter oDA = new NpgsqlDataAdapter();
+
+            DataSet dsDataSet = new DataSet();
+
+            NpgsqlCommand oCommand = new NpgsqlCommand();
+
+            try
+            {
+                if (soConn != null)
+                {
+                    oCommand.Connection = (NpgsqlConnection)soConn.getConnection();
+                    oCommand.CommandType = CommandType.StoredProcedure;
+                    oCommand.CommandText = storedProcedureName;
+                    oCommand.CommandTimeout = GetCommandTimeOut();
+
+                    if (soTrans != null)
+                    {
+                        oCommand.Transaction = (NpgsqlTransaction)soTrans;
+                    }
+
+                    foreach (Object o in soCommandParameters)
+                    {
+                        oCommand.Parameters.Add(o);
+                    }
+
+                    soCommandParameters.Clear();
+
+                    oDA.SelectCommand = oCommand;
+                    oDA.Fill(dsDataSet);
+                    soDbParameterCollection = oCommand.Parameters;
+
+                    return dsDataSet;
+
+                }
+                else
+                {
+                    return null;
+                }
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+            finally
+            {
+                LogOutSPEnd(storedProcedureName);
+            }
+        }
+
+        /// <summary>
+        /// ストーアドプロシージャを呼び出して、受領戻りを設定します. 
+        /// </summary>
+        /// <returns>受領戻り</returns>
+        public override int executeUpdateSP(string storedProcedureName)
+        {
+            base.executeUpdateSP(storedProcedureName);
+            NpgsqlCommand oCommand = new NpgsqlCommand();
+
+            try
+            {
+                if (soConn != null)
+                {
+                    oCommand.Connection = (NpgsqlConnection)soConn.getConnection();
+                    oCommand.CommandType = CommandType.StoredProcedure;
+                    oCommand.CommandText = storedProcedureName;
+                    oCommand.CommandTimeout = GetCommandTimeOut();
+                    if (soTrans != null)
+                    {
+                        oCommand.Transaction = (NpgsqlTransaction)soTrans;
+                    }
+
+                    foreach (Object o in soCommandParameters)
+                    {
+                        oCommand.Parameters.Add(o);
+                    }
+
+                    soCommandParameters.Clear();
+
+                    String stName = "@RetVal_0980827381"; //返却値
+                    NpgsqlParameter retOParam = new NpgsqlParameter(stName, NpgsqlTypes.NpgsqlDbType.Integer);
+                    retOParam.Direction = ParameterDirection.Output; //Npgsqlは関数の戻り値を出力パラメータに設定する
+
+                    oCommand.Parameters.Add(retOParam);
+                    oCommand.ExecuteNonQuery();
+                    soDbParameterCollection = oCommand.Parameters;
+
+                    return int.Parse(DBUtil.convertNull(oCommand.Parameters[stName].Value, "INTEGER").ToString());
+                }
+                else
+                {
+                    throw new Exception("コネクション対象はNULLです。");
+                }
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+            finally
+            {
+                LogOutSPEnd(storedProcedureName);
+            }
+        }
+
+        public override object getCommandParameterValue(string parameterName)
+        {
+            return ((NpgsqlParameterCollection)soDbParameterCollection)[parameterName].Value;
+        }
+
+        #region 標準メソッド
+
+        /// <summary>
+        /// SQLデータ抽出（標準メソッド）
+        /// </summary>
+        /// <param name="sqlStr">SQL文</param>
+        /// <returns>読み取りオブジェクト</returns>
+        public override DataReader getStdDataReader(string sqlStr)
+        {
+            return new DataReaderPostgreSQL(getDataReader(sqlStr));
+        }
+
+        /// <summary>
+        /// ストアドデータ抽出（標準メソッド）
+        /// </summary>
+        /// <param name="storedProcedureName">ストーアドプロシージャ名</param>
+        /// <returns>読み取りオブジェクト</returns>
+        public override DataReader getStdDataReaderSP(string storedProcedureName)
+        {
+            return new DataReaderPostgreSQL(getDataReaderSP(storedProcedureName));
+        }
+        #endregion
     }
     #endregion
 }

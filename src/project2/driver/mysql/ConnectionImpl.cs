@@ -146,13 +146,18 @@ namespace com.dratetor.db.sql.impl
 		{
 			try
 			{
-				
+				if(mobjTransactionIsolationLevel==TransactionIsolationLevel.DBDefault)
+				{
+					return ((MySqlConnection)soConn).BeginTransaction();
+				}else
+				{
+					return ((MySqlConnection)soConn).BeginTransaction(getIsolationLevel());
+				}
 			}
 			catch(Exception e) 
 			{
 				throw e;
 			}
-			return null;
 		}
 	}
 }

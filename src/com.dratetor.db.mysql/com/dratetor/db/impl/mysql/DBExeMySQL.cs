@@ -28,6 +28,7 @@ namespace com.dratetor.db
 			{
 				if(!sfTransactionFlag)
 				{
+					soTrans=(MySql.Data.MySqlClient.MySqlTransaction)soConn.BeginTransaction();
 					writeLogger("[SQLServer]["+this.ConnectionPoolName+"]トランザクション開始しました。");
 				}
 			}
@@ -45,6 +46,7 @@ namespace com.dratetor.db
 			{
 				if(!sfTransactionFlag&&soTrans!=null)
 				{
+					((MySql.Data.MySqlClient.MySqlTransaction)soTrans).Commit();
 					soTrans=null;
 					writeLogger("[SQLServer]["+this.ConnectionPoolName+"]トランザクションコミットしました。");
 				}
@@ -63,6 +65,7 @@ namespace com.dratetor.db
 			{
 				if(!sfTransactionFlag&&soTrans!=null)
 				{
+					((MySql.Data.MySqlClient.MySqlTransaction)soTrans).Rollback();
 					soTrans=null;
 					writeLogger("[SQLServer]["+this.ConnectionPoolName+"]トランザクションロールバックしました。");
 				}
@@ -281,6 +284,29 @@ namespace com.dratetor.db
 		{
 			return ((MySql.Data.MySqlClient.MySqlParameterCollection)soDbParameterCollection)[parameterName].Value;
 		}
+
+		#region 標準メソッド
+
+		/// <summary>
+		/// SQLデータ抽出（標準メソッド）
+		/// </summary>
+		/// <param name="sqlStr">SQL文</param>
+		/// <returns>読み取りオブジェクト</returns>
+		public override com.dratetor.db.sql.DataReader getStdDataReader(string sqlStr)
+		{
+			return new com.dratetor.db.sql.impl.DataReaderMySQL(getDataReader(sqlStr));
+		}
+
+		/// <summary>
+		/// ストアドデータ抽出（標準メソッド）
+		/// </summary>
+		/// <param name="storedProcedureName">ストーアドプロシージャ名</param>
+		/// <returns>読み取りオブジェクト</returns>
+		public override com.dratetor.db.sql.DataReader getStdDataReaderSP(string storedProcedureName)
+		{
+			return new com.dratetor.db.sql.impl.DataReaderMySQL(getDataReaderSP(storedProcedureName));
+		}
+		#endregion
 	}
 }
 #endif
