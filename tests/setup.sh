@@ -3,7 +3,7 @@
 # 127.0.0.1 and creates the test database, user (dratetor / dratetor), tables and procedures on both.
 set -e
 need=""
-for p in mono-complete mariadb-server unixodbc odbc-postgresql; do
+for p in mono-complete mariadb-server unixodbc odbc-postgresql xvfb; do
   dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
