@@ -44,7 +44,7 @@ namespace com.dratetor.util
     {
       if(EventLog.SourceExists(source))
       {
-        string eventlog=EventLog.LogNameFromSourceName(source,"");				
+        string eventlog=EventLog.LogNameFromSourceName(source,".");				
         EventLog.DeleteEventSource(source);
         EventLog.Delete(eventlog);
       }
