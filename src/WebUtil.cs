@@ -88,13 +88,21 @@ namespace com.dratetor.web
 		}
 
 		/// <summary>
+		/// page.xmlのパス（サイトのルートから）をサイト内のURLにする
+		/// </summary>
+		private static string getSitePath(HttpRequest request, string path)
+		{
+			return request.ApplicationPath.TrimEnd('/') + "/" + path.TrimStart('/');
+		}
+
+		/// <summary>
 		/// フォワードへリダイレクトする
 		/// </summary>
 		public static void sendRedirect(HttpServerUtility server, HttpResponse response, HttpRequest request, string forwardName)
 		{
 			try
 			{
-				response.Redirect(findForward(forwardName));
+				response.Redirect(getSitePath(request, findForward(forwardName)));
 			}
 			catch(Exception e)
 			{
@@ -109,7 +117,7 @@ namespace com.dratetor.web
 		{
 			try
 			{
-				response.Redirect(findForward(forwardsName, forwardName));
+				response.Redirect(getSitePath(request, findForward(forwardsName, forwardName)));
 			}
 			catch(Exception e)
 			{
