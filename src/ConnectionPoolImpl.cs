@@ -71,7 +71,7 @@ namespace com.dratetor.db.pool
 					Connection loConnection = getFreeConnection();
 					if(loConnection == null && moConnections.Count < moADONETConnectionPool.MaxCapacity)
 					{
-						addConnections(Math.Min(Math.Max(moADONETConnectionPool.CapacityIncrement, 1), moADONETConnectionPool.MaxCapacity - moConnections.Count));
+						addConnections(Math.Min(moADONETConnectionPool.CapacityIncrement, moADONETConnectionPool.MaxCapacity - moConnections.Count));
 						loConnection = getFreeConnection();
 					}
 					if(loConnection == null)
