@@ -13,8 +13,12 @@ sed -e "s|@RUN@|$site/run|g" -e "s|@SITE@|$site|g" -e "s|@PORT@|$port|g" -e "s|@
 fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fastcgi > run/fastcgi.log 2>&1 &
 echo $! > run/fastcgi.pid
 nginx -c "$site/run/nginx.conf" &
+echo $! > run/nginx.pid
 for i in $(seq 1 60); do
   [ "$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$port/Default.aspx")" = 200 ] && break
   sleep 1
+done
+for p in run/fastcgi.pid run/nginx.pid; do
+  kill -0 "$(cat "$p" 2>/dev/null)" 2>/dev/null || { echo "the site did not start (is port $port or $fastcgi in use?): see examples/web/run/" >&2; exit 1; }
 done
 echo "site on http://127.0.0.1:$port/"
