@@ -6,6 +6,9 @@ cd "$(dirname "$0")"
 site=$(pwd)
 port=${WEB_PORT:-8081}
 fastcgi=${FASTCGI_PORT:-9001}
+for p in $port $fastcgi; do
+  if (exec 3<>/dev/tcp/127.0.0.1/$p) 2>/dev/null; then echo "port $p is in use: stop what serves it first" >&2; exit 1; fi
+done
 dotnet build -v q -nologo ../../src/Dratetor.csproj >/dev/null
 mkdir -p bin run
 cp ../../src/bin/Debug/net48/*.exe ../../src/bin/Debug/net48/*.dll bin/
@@ -17,8 +20,5 @@ echo $! > run/nginx.pid
 for i in $(seq 1 60); do
   [ "$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$port/Default.aspx")" = 200 ] && break
   sleep 1
-done
-for p in run/fastcgi.pid run/nginx.pid; do
-  kill -0 "$(cat "$p" 2>/dev/null)" 2>/dev/null || { echo "the site did not start (is port $port or $fastcgi in use?): see examples/web/run/" >&2; exit 1; }
 done
 echo "site on http://127.0.0.1:$port/"
