@@ -10,18 +10,10 @@ using com.dratetor.server.monitor;
 namespace com.dratetor.test
 {
 	[TestFixture]
-	public class ConfigTest
+	public class ConfigTest : TestBaseObject
 	{
-		[OneTimeSetUp]
-		public void Start()
+		public ConfigTest() : base(TestConfig.DratetorXml)
 		{
-			Application.startInit(TestConfig.DratetorXml);
-		}
-
-		[OneTimeTearDown]
-		public void Stop()
-		{
-			Application.destroy();
 		}
 
 		[Test]

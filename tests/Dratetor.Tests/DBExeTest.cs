@@ -15,18 +15,10 @@ namespace com.dratetor.test
 	/// Each driver through DBExeFactory.getDBExe on the pools of the test configuration.
 	/// </summary>
 	[TestFixture]
-	public class DBExeTest
+	public class DBExeTest : TestBaseObject
 	{
-		[OneTimeSetUp]
-		public void Start()
+		public DBExeTest() : base(TestConfig.DratetorXml)
 		{
-			Application.startInit(TestConfig.DratetorXml);
-		}
-
-		[OneTimeTearDown]
-		public void Stop()
-		{
-			Application.destroy();
 		}
 
 		private static DBExe Open(string pool, string table)

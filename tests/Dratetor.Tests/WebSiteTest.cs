@@ -60,7 +60,7 @@ namespace com.dratetor.test
 			}
 			catch (WebException e)
 			{
-				response = (HttpWebResponse)e.Response;
+				response = (HttpWebResponse)e.Response ?? throw e;
 			}
 			using (response)
 			using (StreamReader reader = new StreamReader(response.GetResponseStream()))
