@@ -4,6 +4,7 @@
 using System.Drawing;
 using System.IO;
 using NPOI.HSSF.UserModel;
+using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 
 namespace DataDynamics.SpreadBuilder
@@ -109,16 +110,42 @@ namespace DataDynamics.SpreadBuilder
 		{
 			set
 			{
+				HSSFPalette palette = book.GetCustomPalette();
+				HSSFColor color = palette.FindColor(value.R, value.G, value.B);
+				if (color == null)
+				{
+					// The colour takes the last palette entry that no fill uses, so the file holds it as asked.
+					short index = 0x3F;
+					while (FillUses(index))
+					{
+						index--;
+					}
+					palette.SetColorAtIndex(index, value.R, value.G, value.B);
+					color = palette.GetColor(index);
+				}
 				ICellStyle style = OwnStyle();
-				style.FillForegroundColor = book.GetCustomPalette().FindSimilarColor(value.R, value.G, value.B).Indexed;
+				style.FillForegroundColor = color.Indexed;
 				style.FillPattern = FillPattern.SolidForeground;
 			}
 		}
 
-		// A cell that still has the workbook's default style gets a style of its own first.
+		private bool FillUses(short index)
+		{
+			for (short i = 0; i < book.NumCellStyles; i++)
+			{
+				ICellStyle style = book.GetCellStyleAt(i);
+				if (style.FillPattern != FillPattern.NoFill && style.FillForegroundColor == index)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		// A cell that still has the workbook's default style (index 15, that of every new cell) gets a style of its own first.
 		private ICellStyle OwnStyle()
 		{
-			if (cell.CellStyle.Index == 0)
+			if (cell.CellStyle.Index == 0x0F)
 			{
 				cell.CellStyle = book.CreateCellStyle();
 			}

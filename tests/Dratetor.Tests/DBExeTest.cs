@@ -114,12 +114,8 @@ namespace com.dratetor.test
 
 			exe.addParameter(new OdbcParameter("p_min", 2));
 			Assert.AreEqual("Kept", exe.getDataSetSP("{call item_list(?)}").Tables[0].Rows[0]["name"]);
-			OdbcParameter count = new OdbcParameter("count", OdbcType.Int);
-			count.Direction = ParameterDirection.ReturnValue;
-			exe.addParameter(count);
 			exe.addParameter(new OdbcParameter("p_min", 1));
-			exe.executeUpdateSP("{? = call item_count(?)}");
-			Assert.AreEqual(2, Convert.ToInt32(exe.getCommandParameterValue("count")));
+			Assert.AreEqual(2, exe.executeUpdateSP("{? = call item_count(?)}"));
 			exe.closeConnection();
 		}
 

@@ -39,6 +39,10 @@ namespace com.dratetor.test
 			Assert.AreEqual("NAME", header.StringCellValue);
 			Assert.IsTrue(header.CellStyle.GetFont(book).IsBold);
 			Assert.AreEqual(FillPattern.SolidForeground, header.CellStyle.FillPattern);
+			CollectionAssert.AreEqual(new byte[] { 152, 251, 152 }, book.GetCustomPalette().GetColor(header.CellStyle.FillForegroundColor).RGB);
+			ICell data = sheet.GetRow(1).GetCell(1);
+			Assert.IsFalse(data.CellStyle.GetFont(book).IsBold);
+			Assert.AreEqual(FillPattern.NoFill, data.CellStyle.FillPattern);
 			Assert.AreEqual("1", sheet.GetRow(1).GetCell(0).StringCellValue);
 			Assert.AreEqual("Bread", sheet.GetRow(2).GetCell(1).StringCellValue);
 			Assert.AreEqual(1800 * 256 / 105, sheet.GetColumnWidth(0));

@@ -21,6 +21,9 @@ namespace com.dratetor.test
 			Assert.AreEqual("", ini.ReadString("Server", "Only"));
 			Assert.AreEqual("", ini.ReadString("Server", "Missing"));
 			Assert.AreEqual("", new INIUtil("missing.ini").ReadString("Server", "Name"));
+			Assert.AreEqual("日本語キー", ini.ReadString("表示", "タイトル"));
+			Assert.AreEqual("", ini.ReadString("表示", "タツトル"));
+			Assert.AreEqual("a b c", ini.ReadString("表示", "Quoted"));
 		}
 
 		[Test]

@@ -350,7 +350,7 @@ namespace com.dratetor.db
                     OdbcParameter retOParam = new OdbcParameter(stName, OdbcType.Int);
                     retOParam.Direction = ParameterDirection.ReturnValue;
 
-                    oCommand.Parameters.Add(retOParam);
+                    oCommand.Parameters.Insert(0, retOParam);
                     oCommand.ExecuteNonQuery();
                     soDbParameterCollection = oCommand.Parameters;
 

@@ -34,7 +34,7 @@ namespace com.dratetor.util
     /// <returns></returns>
     public static string StringValue(int numbercount)
     {
-      string codestring="abcdefghijklmnopqrstuvwxyzABCDEFGHIZKLMNOPQRSTUVWXYZ";
+      string codestring="abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
       string strReturn="";
       System.Threading.Thread.Sleep(1);
       Random ram = new Random((int) DateTime.Now.Ticks);
@@ -53,7 +53,7 @@ namespace com.dratetor.util
     /// <returns></returns>
     public static string StringNumberValue(int numbercount)
     {
-      string codestring="abcdefghijklmnopqrstuvwxyzABCDEFGHIZKLMNOPQRSTUVWXYZ0123456789";
+      string codestring="abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
       string strReturn="";
       System.Threading.Thread.Sleep(1);
       Random ram = new Random((int) DateTime.Now.Ticks);
