@@ -65,9 +65,9 @@ namespace com.dratetor.test
 				File.Copy(file, Path.Combine(folder, "config", Path.GetFileName(file)));
 			}
 			File.WriteAllText(Path.Combine(folder, "app.xml"),
-				"<App><ServerXML Path=\"config/dratetor.xml\"></ServerXML>"
+				"<App><ServerXML Path=\"config/dratetor.xml\"/>"
 				+ "<Modules Name=\"Tests\" Path=\"" + typeof(RecordingModule).Assembly.Location + "\">"
-				+ "<Module Name=\"com.dratetor.test.RecordingModule\" Run=\"true\"></Module>"
+				+ "<Module Name=\"com.dratetor.test.RecordingModule\" Run=\"true\"/>"
 				+ "<Module Name=\"com.dratetor.test.NotRunModule\" Run=\"false\"></Module>"
 				+ "</Modules></App>");
 			try

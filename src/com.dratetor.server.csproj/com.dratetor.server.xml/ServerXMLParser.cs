@@ -225,6 +225,11 @@ namespace com.dratetor.server.xml
 									break;
 
 							}
+							//空要素（<Log .../>など）は終わりのタグとして処理する
+							if(moXmlTextReader.IsEmptyElement)
+							{
+								goto case XmlNodeType.EndElement;
+							}
 
 							break;
 

@@ -86,6 +86,11 @@ namespace com.dratetor.server.xml
 								default:
 									break;
 							}
+							//空要素（<Log .../>など）は終わりのタグとして処理する
+							if(xtrCustomXML.IsEmptyElement)
+							{
+								goto case XmlNodeType.EndElement;
+							}
 							//次のノードへ
 							break;
 

@@ -110,6 +110,11 @@ namespace com.dratetor.server.xml
 								default:
 									break;
 							}
+							//空要素（<Log .../>など）は終わりのタグとして処理する
+							if(xtrDratetorXML.IsEmptyElement)
+							{
+								goto case XmlNodeType.EndElement;
+							}
 							//次のノードへ
 							break;
 

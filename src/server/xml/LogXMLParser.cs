@@ -55,6 +55,11 @@ namespace com.dratetor.server.xml
 									strName = "";
 									break;
 							}
+							//空要素（<Log .../>など）は終わりのタグとして処理する
+							if(xtrPageXML.IsEmptyElement)
+							{
+								goto case XmlNodeType.EndElement;
+							}
 							//次のノードへ
 							break;
 

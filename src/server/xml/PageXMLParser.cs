@@ -72,6 +72,11 @@ namespace com.dratetor.server.xml
 								default:
 									break;
 							}
+							//空要素（<Log .../>など）は終わりのタグとして処理する
+							if(xtrPageXML.IsEmptyElement)
+							{
+								goto case XmlNodeType.EndElement;
+							}
 							//次のノードへ
 							break;
 

@@ -55,6 +55,10 @@ namespace com.dratetor.framework.app
 									mobjAppModules.Names.Add(mstrModuleName);
 									break;
 							}
+							//空要素（<Log .../>など）は終わりのタグとして処理する
+							if (mobjReader.IsEmptyElement) {
+								goto case XmlNodeType.EndElement;
+							}
 							break;
 						case XmlNodeType.EndElement:
 							switch (getCurPath().ToUpper()) {

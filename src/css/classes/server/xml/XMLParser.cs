@@ -40,6 +40,11 @@ namespace com.dratetor.server.xml
 						//　Node値読み込む
 						case XmlNodeType.Element : 
 							addNode(objXmlTextReader.Name);
+							//空要素（<Log .../>など）は終わりのタグとして処理する
+							if (objXmlTextReader.IsEmptyElement)
+							{
+								goto case XmlNodeType.EndElement;
+							}
 							break;
 						
 						//　Node値終わり
