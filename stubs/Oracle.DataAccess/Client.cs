@@ -169,6 +169,11 @@ namespace Oracle.DataAccess.Client
 			return items.Add((OracleParameter)value);
 		}
 
+		public void Insert(int index, object value)
+		{
+			items.Insert(index, (OracleParameter)value);
+		}
+
 		public OracleParameter this[string parameterName]
 		{
 			get

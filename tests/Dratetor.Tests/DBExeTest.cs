@@ -6,6 +6,7 @@ using Npgsql;
 using NUnit.Framework;
 
 using com.dratetor.db;
+using com.dratetor.db.connpool;
 using com.dratetor.db.sql;
 using com.dratetor.server;
 
@@ -117,6 +118,17 @@ namespace com.dratetor.test
 			exe.addParameter(new OdbcParameter("p_min", 1));
 			Assert.AreEqual(2, exe.executeUpdateSP("{? = call item_count(?)}"));
 			exe.closeConnection();
+		}
+
+		[Test]
+		public void AFailedCommitGivesTheConnectionBackToThePool()
+		{
+			DBExe exe = DBExeFactory.getDBExe("PostgreSQLPool");
+			exe.Transaction = TransactionFlag.Begin;
+			exe.executeUpdate("CREATE TEMP TABLE once_only (id INT UNIQUE DEFERRABLE INITIALLY DEFERRED)");
+			exe.executeUpdate("INSERT INTO once_only VALUES (1), (1)");
+			Assert.Catch(() => exe.Transaction = TransactionFlag.Commit);
+			Assert.AreEqual(0, ConnectionFactory.getConnectionInUseCount("PostgreSQLPool"));
 		}
 
 		[Test]

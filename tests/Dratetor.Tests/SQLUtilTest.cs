@@ -41,6 +41,7 @@ namespace com.dratetor.test
 			StringAssert.Contains("a.NAME = 'x, y -- z' and", line);
 			StringAssert.Contains("in (select ID from SALE where QTY > 1) order by a.ID", line);
 			Assert.AreEqual("", SQLUtil.SQLToSingleLine(""));
+			StringAssert.EndsWith("select a from T", SQLUtil.SQLToSingleLine("select a-- c\nfrom T"));
 			Assert.Throws<InvalidOperationException>(() => SQLUtil.SQLToSingleLine("select 'x from T"));
 		}
 
@@ -104,18 +105,21 @@ namespace com.dratetor.test
 			table.Columns.Add("ID", typeof(int));
 			table.Columns.Add("NAME", typeof(string));
 			table.Columns.Add("CREATED", typeof(DateTime));
-			table.Rows.Add(1, "O'Neil", new DateTime(2005, 4, 1));
-			table.Rows.Add(2, DBNull.Value, new DateTime(2005, 4, 2));
+			table.Columns.Add("PRICE", typeof(decimal));
+			table.Columns.Add("SOLD", typeof(bool));
+			table.Rows.Add(1, "O'Neil", new DateTime(2005, 4, 1), 1.5m, true);
+			table.Rows.Add(2, DBNull.Value, DBNull.Value, DBNull.Value, false);
 			string file = Path.GetTempFileName();
 
 			SQLUtil.DataSetToInsertSQL("ITEM", file, set, DBType.MySQL);
 			string text = File.ReadAllText(file);
 			StringAssert.Contains("TRUNCATE TABLE ITEM;\r\n", text);
-			StringAssert.Contains("INSERT INTO ITEM (ID, NAME, CREATED) VALUES (1, 'O''Neil', '2005/04/01 0:00:00');\r\n", text);
-			StringAssert.Contains("INSERT INTO ITEM (ID, NAME, CREATED) VALUES (2, '', '2005/04/02 0:00:00');\r\n", text);
+			StringAssert.Contains("INSERT INTO ITEM (ID, NAME, CREATED, PRICE, SOLD) VALUES (1, 'O''Neil', '2005/04/01 0:00:00', 1.5, '1');\r\n", text);
+			StringAssert.Contains("INSERT INTO ITEM (ID, NAME, CREATED, PRICE, SOLD) VALUES (2, '', NULL, NULL, '0');\r\n", text);
 
 			SQLUtil.DataSetToInsertSQL("ITEM", file, set, DBType.Oracle);
-			StringAssert.Contains("VALUES (1, 'O''Neil', TO_DATE('2005/04/01 0:00:00', 'yyyy/mm/dd hh24:mi:ss'));", File.ReadAllText(file));
+			StringAssert.Contains("VALUES (1, 'O''Neil', TO_DATE('2005/04/01 0:00:00', 'yyyy/mm/dd hh24:mi:ss'), 1.5, '1');", File.ReadAllText(file));
+			StringAssert.Contains("VALUES (2, '', NULL, NULL, '0');", File.ReadAllText(file));
 			Assert.Throws<NotSupportedException>(() => SQLUtil.DataSetToInsertSQL("ITEM", file, set, DBType.OleDB));
 			File.Delete(file);
 		}

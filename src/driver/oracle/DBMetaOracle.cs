@@ -43,9 +43,9 @@ namespace com.dratetor.db.meta
 				objDBMetaOracleVO.DEFAULT_LENGTH = Int64.Parse(DBUtil.convertNull(pobjReader["DEFAULT_LENGTH"],"LONG").ToString());
 				objDBMetaOracleVO.DATA_DEFAULT = (String)DBUtil.convertNull(pobjReader["DATA_DEFAULT"],"STRING");		
 				objDBMetaOracleVO.NUM_DISTINCT = Int64.Parse(DBUtil.convertNull(pobjReader["NUM_DISTINCT"],"LONG").ToString());
-				objDBMetaOracleVO.LOW_VALUE = Int64.Parse(DBUtil.convertNull(pobjReader["LOW_VALUE"],"LONG").ToString());
-				objDBMetaOracleVO.HIGH_VALUE = Int64.Parse(DBUtil.convertNull(pobjReader["HIGH_VALUE"],"LONG").ToString());
-				objDBMetaOracleVO.DENSITY = Int64.Parse(DBUtil.convertNull(pobjReader["DENSITY"],"LONG").ToString());
+				objDBMetaOracleVO.LOW_VALUE = (byte[])DBUtil.convertNull(pobjReader["LOW_VALUE"],"BYTEARRAY");
+				objDBMetaOracleVO.HIGH_VALUE = (byte[])DBUtil.convertNull(pobjReader["HIGH_VALUE"],"BYTEARRAY");
+				objDBMetaOracleVO.DENSITY = Double.Parse(DBUtil.convertNull(pobjReader["DENSITY"],"DOUBLE").ToString());
 				objDBMetaOracleVO.NUM_NULLS = Int64.Parse(DBUtil.convertNull(pobjReader["NUM_NULLS"],"LONG").ToString());
 				objDBMetaOracleVO.NUM_BUCKETS = Int64.Parse(DBUtil.convertNull(pobjReader["NUM_BUCKETS"],"LONG").ToString());
 				objDBMetaOracleVO.LAST_ANALYZED = (System.DateTime)DBUtil.convertNull(pobjReader["LAST_ANALYZED"],"DATE");

@@ -94,15 +94,15 @@ namespace com.dratetor.db.meta
 		/// <summary>
 		/// 列中的最小值
 		/// </summary>
-		public long LOW_VALUE=0;
+		public byte[] LOW_VALUE=new byte[0];
 		/// <summary>
 		/// 列中的最大值
 		/// </summary>
-		public long HIGH_VALUE=0;
+		public byte[] HIGH_VALUE=new byte[0];
 		/// <summary>
 		/// 选择密度（具有选择性的列的选择性）
 		/// </summary>
-		public long DENSITY=0;
+		public double DENSITY=0;
 		/// <summary>
 		/// 列中的空值数量  
 		/// </summary>

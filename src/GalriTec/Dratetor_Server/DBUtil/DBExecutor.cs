@@ -723,7 +723,7 @@ namespace com.dratetor.db
                     OleDbParameter retOParam = new OleDbParameter(stName, OleDbType.Integer);
                     retOParam.Direction = ParameterDirection.ReturnValue;
 
-                    oCommand.Parameters.Add(retOParam);
+                    oCommand.Parameters.Insert(0, retOParam);
                     oCommand.ExecuteNonQuery();
                     soDbParameterCollection = oCommand.Parameters;
 
@@ -1066,7 +1066,7 @@ namespace com.dratetor.db
                     OracleParameter retOParam = new OracleParameter(stName, OracleDbType.Int32);
                     retOParam.Direction = ParameterDirection.ReturnValue;
 
-                    oCommand.Parameters.Add(retOParam);
+                    oCommand.Parameters.Insert(0, retOParam);
                     oCommand.ExecuteNonQuery();
                     soDbParameterCollection = oCommand.Parameters;
 

@@ -80,7 +80,7 @@ namespace com.dratetor.db
 		
 		public override MarshalByRefObject getDataReader(string ptSqlStr)
 		{
-			this.getDataSet(ptSqlStr);
+			base.getDataReader(ptSqlStr);
 			SqlDataReader loDataReader;
 			SqlCommand cmd = new SqlCommand();
 			

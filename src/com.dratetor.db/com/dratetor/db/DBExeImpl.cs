@@ -59,6 +59,7 @@ namespace com.dratetor.db
 							catch(Exception e)
 							{
 								soTrans=null;
+								closeConnection();
 								soConn=null;
 								sfTransactionFlag=false;
 								throw e;
@@ -74,6 +75,7 @@ namespace com.dratetor.db
 							catch(Exception e)
 							{
 								soTrans=null;
+								closeConnection();
 								soConn=null;
 								sfTransactionFlag=false;
 								throw e;
@@ -89,6 +91,7 @@ namespace com.dratetor.db
 							catch(Exception e)
 							{
 								soTrans=null;
+								closeConnection();
 								soConn=null;
 								sfTransactionFlag=false;
 								throw e;
@@ -115,6 +118,7 @@ namespace com.dratetor.db
 			}
 			catch(Exception e)
 			{
+				closeConnection();
 				soConn=null;
 				throw e;
 			}

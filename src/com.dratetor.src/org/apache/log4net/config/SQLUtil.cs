@@ -93,6 +93,8 @@ namespace com.dratetor.util.sql
                     {
                         if (sql[i] == '\n' || sql[i] == '\r')
                         {
+                            //改行は残す
+                            objSB.Append(sql[i]);
                             break;
                         }
                     }
@@ -1166,6 +1168,10 @@ namespace com.dratetor.util.sql
 
                             case "DateTime":
                             case "TimeSpan":
+                                if (dataSet.Tables[0].Rows[row][col] == DBNull.Value)
+                                {
+                                    goto default;
+                                }
                                 switch (dbType)
                                 {
                                     case DBType.SQLServer:
@@ -1197,13 +1203,16 @@ namespace com.dratetor.util.sql
                                 break;
 
                             default:
+                                //NULLはNULL、ブール値は'1'か'0'にする
+                                object objValue = dataSet.Tables[0].Rows[row][col];
+                                objValue = objValue == DBNull.Value ? "NULL" : objValue is bool ? ((bool)objValue ? "'1'" : "'0'") : objValue;
                                 if (col < dataSet.Tables[0].Columns.Count - 1)
                                 {
-                                    strSB.Append("" + dataSet.Tables[0].Rows[row][col] + ", ");
+                                    strSB.Append("" + objValue + ", ");
                                 }
                                 else
                                 {
-                                    strSB.Append("" + dataSet.Tables[0].Rows[row][col] + "");
+                                    strSB.Append("" + objValue + "");
                                 }
                                 break;
                         }
