@@ -36,11 +36,11 @@ namespace com.dratetor.test
 			DataTable table = set.Tables.Add();
 			table.Columns.Add("ID", typeof(int));
 			table.Columns.Add("NAME", typeof(string));
-			table.Rows.Add(1, "a,b");
+			table.Rows.Add(1, "a,\"b\"");
 			set.Tables.Add().Columns.Add("X");
 			string file = Path.Combine(folder, "out.csv");
 			CsvUtil.DataSetToCsv(file, set);
-			Assert.AreEqual("ID,NAME" + CharDef.KEY_ENT + "\"1\",\"a,b\"" + CharDef.KEY_ENT + "X" + CharDef.KEY_ENT,
+			Assert.AreEqual("ID,NAME" + CharDef.KEY_ENT + "\"1\",\"a,\"\"b\"\"\"" + CharDef.KEY_ENT + "X" + CharDef.KEY_ENT,
 				File.ReadAllText(file));
 		}
 
@@ -142,6 +142,7 @@ namespace com.dratetor.test
 			StringAssert.IsMatch("^<script language='javascript'>window.open\\('a.aspx\\?[a-zA-Z]{80}','_blank','width=1'\\)</script>$",
 				JSUtil.openWinJS("a.aspx", JSUtil._BLANK, "width=1"));
 			StringAssert.StartsWith("<script language='javascript'>sub = window.open('a\\u0027.aspx?", JSUtil.openWinJS("a'.aspx", "sub", ""));
+			StringAssert.StartsWith("<script language='javascript'>window.open('a.aspx?id=1\\u0026", JSUtil.openWinJS("a.aspx?id=1", JSUtil._SELF, ""));
 			string tab = JSUtil.Tab_To_Enter(new ArrayList { "submit", "text'area" });
 			StringAssert.Contains("if(event.keyCode==13  && event.srcElement.type!='submit' && event.srcElement.type!='text\\u0027area' && event.srcElement.type!='' )\r\n", tab);
 			StringAssert.Contains("event.keyCode=9;", tab);

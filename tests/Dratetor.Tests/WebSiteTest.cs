@@ -163,6 +163,9 @@ namespace com.dratetor.test
 			Assert.AreEqual(HttpStatusCode.InternalServerError, Click("btnReload", Fields("")));
 			StringAssert.Contains("エラー開始：/Default.aspx", SiteLog("Debug"));
 			StringAssert.Contains("WebPage.OnError(EventArgs e)", SiteLog(""));
+
+			Assert.AreEqual(HttpStatusCode.NotFound, Send(marker + ".aspx", null));
+			StringAssert.Contains("エラー開始：/" + marker + ".aspx", SiteLog("Debug"));
 		}
 	}
 }

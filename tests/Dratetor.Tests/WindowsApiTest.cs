@@ -42,6 +42,11 @@ namespace com.dratetor.test
 			EventLogUtil.DelEvent("DratetorTestSource");
 			Assert.IsFalse(EventLog.SourceExists("DratetorTestSource"));
 			Assert.IsFalse(EventLogUtil.GetEvents().Any(l => l.Log == "DratetorTestLog"));
+
+			EventLogUtil.AddEvent("plain event", EventLogEntryType.Information);
+			entry = EventLogUtil.GetEvents().SelectMany(l => l.Entries.Cast<EventLogEntry>()).Single();
+			Assert.AreEqual("plain event", entry.Message);
+			Assert.AreEqual("Dratetor", entry.Source);
 			Directory.Delete(folder, true);
 		}
 	}

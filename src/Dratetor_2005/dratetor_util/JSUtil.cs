@@ -85,6 +85,8 @@ namespace com.dratetor.util
       {
         sb.Append("");
         sb.Append("<script language='javascript'>");
+        //URLに既にパラメータがある場合は「&」で続けます
+        string separator=(URLFile!=null && URLFile.IndexOf('?')>=0) ? encodeJSString("&") : "?";
 
         switch(Target)
         {
@@ -92,10 +94,10 @@ namespace com.dratetor.util
           case(JSUtil._PARENT):
           case(JSUtil._SELF):
           case(JSUtil._TOP):
-            sb.Append("window.open('"+encodeJSString(URLFile)+"?"+RandomUtil.StringValue(80)+"','"+encodeJSString(Target)+"','"+encodeJSString(features)+"')");
+            sb.Append("window.open('"+encodeJSString(URLFile)+separator+RandomUtil.StringValue(80)+"','"+encodeJSString(Target)+"','"+encodeJSString(features)+"')");
             break;
           default:
-            sb.Append(Target+" = window.open('"+encodeJSString(URLFile)+"?"+RandomUtil.StringValue(80)+"','"+encodeJSString(Target)+"','"+encodeJSString(features)+"')");
+            sb.Append(Target+" = window.open('"+encodeJSString(URLFile)+separator+RandomUtil.StringValue(80)+"','"+encodeJSString(Target)+"','"+encodeJSString(features)+"')");
             break;
         }
         sb.Append("</script>");

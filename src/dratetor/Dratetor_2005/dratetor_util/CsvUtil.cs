@@ -43,11 +43,11 @@ namespace com.dratetor.util
             {
               if(k<dataSet.Tables[i].Columns.Count-1) 
               {
-                sb.Append("\""+dataSet.Tables[i].Rows[j][k]+"\",");               
+                sb.Append("\""+dataSet.Tables[i].Rows[j][k].ToString().Replace("\"","\"\"")+"\",");               
               }
               else
               {
-                sb.Append("\""+dataSet.Tables[i].Rows[j][k]+"\"");               
+                sb.Append("\""+dataSet.Tables[i].Rows[j][k].ToString().Replace("\"","\"\"")+"\"");               
               }
             }
             sb.Append("\r\n");

@@ -34,6 +34,8 @@ namespace com.dratetor.util
     public static void AddEvent(string message, EventLogEntryType eventLogEntryType)
     {
       EventLog eventLog=new EventLog();
+      //ソースは「Dratetor」です
+      eventLog.Source="Dratetor";
       eventLog.WriteEntry(message,eventLogEntryType);
     }
     /// <summary>

@@ -102,9 +102,11 @@ namespace com.dratetor.web.module
         private string getSessionContent(HttpApplication application)
         {
             string result = "";
-            for (int i = 0; i < application.Session.Contents.Count; i++)
+            //セッションがない場合（静的ファイル、存在しないページ、セッション取得前）はnull
+            HttpSessionState session = application.Context.Session;
+            for (int i = 0; session != null && i < session.Contents.Count; i++)
             {
-                result = result + application.Session.Contents.Keys[i] + "|";
+                result = result + session.Contents.Keys[i] + "|";
             }
             if (result.Trim().Length == 0)
             {
