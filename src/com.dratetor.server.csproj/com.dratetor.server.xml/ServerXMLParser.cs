@@ -225,7 +225,7 @@ namespace com.dratetor.server.xml
 									break;
 
 							}
-							//空要素（<Log .../>など）は終わりのタグとして処理する
+							//空要素（<X .../>）は終わりのタグとして処理する
 							if(moXmlTextReader.IsEmptyElement)
 							{
 								goto case XmlNodeType.EndElement;

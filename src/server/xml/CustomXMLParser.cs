@@ -86,7 +86,7 @@ namespace com.dratetor.server.xml
 								default:
 									break;
 							}
-							//空要素（<Log .../>など）は終わりのタグとして処理する
+							//空要素（<X .../>）は終わりのタグとして処理する
 							if(xtrCustomXML.IsEmptyElement)
 							{
 								goto case XmlNodeType.EndElement;

@@ -55,7 +55,7 @@ namespace com.dratetor.server.xml
 									strName = "";
 									break;
 							}
-							//空要素（<Log .../>など）は終わりのタグとして処理する
+							//空要素（<X .../>）は終わりのタグとして処理する
 							if(xtrPageXML.IsEmptyElement)
 							{
 								goto case XmlNodeType.EndElement;

@@ -55,7 +55,7 @@ namespace com.dratetor.framework.app
 									mobjAppModules.Names.Add(mstrModuleName);
 									break;
 							}
-							//空要素（<Log .../>など）は終わりのタグとして処理する
+							//空要素（<X .../>）は終わりのタグとして処理する
 							if (mobjReader.IsEmptyElement) {
 								goto case XmlNodeType.EndElement;
 							}

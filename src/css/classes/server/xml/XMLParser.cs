@@ -40,7 +40,7 @@ namespace com.dratetor.server.xml
 						//　Node値読み込む
 						case XmlNodeType.Element : 
 							addNode(objXmlTextReader.Name);
-							//空要素（<Log .../>など）は終わりのタグとして処理する
+							//空要素（<X .../>）は終わりのタグとして処理する
 							if (objXmlTextReader.IsEmptyElement)
 							{
 								goto case XmlNodeType.EndElement;
