@@ -85,7 +85,7 @@ namespace com.dratetor.db
 							try
 							{
 								sfTransactionFlag=false;
-								rollbackTras();
+								rollbackTrans();
 								closeConnection();
 							}
 							catch(Exception e)
@@ -150,7 +150,7 @@ namespace com.dratetor.db
 		{
 		}
 
-		public virtual void rollbackTras()
+		public virtual void rollbackTrans()
 		{
 		}
 
@@ -158,10 +158,10 @@ namespace com.dratetor.db
 		{
 			switch(SystemUtil.GetServerLogFormat())
 			{
-				case "SINGLE":
+				case com.dratetor.server.config.ServerLog.SINGLE:
 					writeLogger(SQLUtil.SQLToSingleLine(ptSqlStr));
 					break;
-				case "MULTI":
+				case com.dratetor.server.config.ServerLog.MULTI:
 					writeLogger("\r\n"+SQLUtil.SQLToMultiLine(ptSqlStr,true));
 					break;
 				default:
@@ -228,7 +228,7 @@ namespace com.dratetor.db
 		{
 			if(SystemUtil.IsLogSqlTrue())
 			{
-				writeLogger("ストアドプロシージャ["+storedProcedureName.ToString().Trim()+"]は実行開始しています。");
+				writeLogger("ストアドプロシージャ["+storedProcedureName.Trim()+"]は実行開始しています。");
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace com.dratetor.db
 		{
 			if(SystemUtil.IsLogSqlTrue())
 			{
-				writeLogger("ストアドプロシージャ["+storedProcedureName.ToString().Trim()+"]は実行終了しました。");
+				writeLogger("ストアドプロシージャ["+storedProcedureName.Trim()+"]は実行終了しました。");
 			}
 		}
 
@@ -248,7 +248,7 @@ namespace com.dratetor.db
 		protected string GetLogMsgBySQL(string sqlContent)
 		{
 			string message="";
-			sqlContent=sqlContent.ToString().ToUpper().Trim();
+			sqlContent=sqlContent.ToUpper().Trim();
 			if(sqlContent.StartsWith("SELECT"))
 			{
 				message="抽出した件数＝";

@@ -58,9 +58,9 @@ namespace com.dratetor.db
 			}
 		}
 
-		public override void rollbackTras()
+		public override void rollbackTrans()
 		{
-			base.rollbackTras();
+			base.rollbackTrans();
 			try
 			{
 				if(!sfTransactionFlag&&soTrans!=null)
@@ -159,7 +159,6 @@ namespace com.dratetor.db
 						objCommand.Parameters.Add(param);
 					}
 					soCommandParameters.Clear();
-					num=0;
 					num=objCommand.ExecuteNonQuery();
 					if(SystemUtil.IsLogSqlTrue())
 					{

@@ -58,9 +58,9 @@ namespace com.dratetor.db
 			}
 		}
 		
-		public override void  rollbackTras()
+		public override void  rollbackTrans()
 		{
-			base.rollbackTras();
+			base.rollbackTrans();
 			
 			try
 			{
@@ -81,7 +81,6 @@ namespace com.dratetor.db
 		public override MarshalByRefObject getDataReader(string ptSqlStr)
 		{
 			base.getDataReader(ptSqlStr);
-			SqlDataReader loDataReader;
 			SqlCommand cmd = new SqlCommand();
 			
 			try
@@ -104,8 +103,7 @@ namespace com.dratetor.db
 					}
 					soCommandParameters.Clear();
 					
-					loDataReader = (SqlDataReader) cmd.ExecuteReader();
-					return loDataReader;
+					return cmd.ExecuteReader();
 				}
 				else
 				{
@@ -193,14 +191,13 @@ namespace com.dratetor.db
 					}
 					soCommandParameters.Clear();
 					
-					int Retresult = 0;
-					Retresult = cmd.ExecuteNonQuery();
+					int iCount = cmd.ExecuteNonQuery();
 					
 					if (SystemUtil.IsLogSqlTrue())
 					{
-						writeLogger(GetLogMsgBySQL(ptSqlStr) + Retresult);
+						writeLogger(GetLogMsgBySQL(ptSqlStr) + iCount);
 					}
-					return Retresult;
+					return iCount;
 				}
 				else
 				{
@@ -239,7 +236,7 @@ namespace com.dratetor.db
 					}
 					soCommandParameters.Clear();
 					
-					loDataReader = (SqlDataReader) cmd.ExecuteReader();
+					loDataReader = cmd.ExecuteReader();
 					
 					this.soDbParameterCollection = cmd.Parameters;
 					
@@ -332,17 +329,17 @@ namespace com.dratetor.db
 					}
 					
 					soCommandParameters.Clear();
-					string name1 = "@RetVal_0980827381";
+					string stName = "@RetVal_0980827381";
 					
-					SqlParameter result1 = new SqlParameter(name1, SqlDbType.Int);
-					result1.Direction = ParameterDirection.ReturnValue;
-					cmd.Parameters.Add(result1);
+					SqlParameter retOParam = new SqlParameter(stName, SqlDbType.Int);
+					retOParam.Direction = ParameterDirection.ReturnValue;
+					cmd.Parameters.Add(retOParam);
 					
 					cmd.ExecuteNonQuery();
 					
 					this.soDbParameterCollection = cmd.Parameters;
 					
-					return int.Parse(DBUtil.convertNull(cmd.Parameters[name1].Value, "INTEGER").ToString());
+					return int.Parse(DBUtil.convertNull(cmd.Parameters[stName].Value, "INTEGER").ToString());
 				}
 				else
 				{

@@ -60,9 +60,9 @@ namespace com.dratetor.db
             }
         }
 
-        public override void rollbackTras()
+        public override void rollbackTrans()
         {
-            base.rollbackTras();
+            base.rollbackTrans();
             try
             {
                 if (!sfTransactionFlag && soTrans != null)
@@ -189,8 +189,7 @@ namespace com.dratetor.db
                     }
 
                     soCommandParameters.Clear();
-                    int iCount = 0;
-                    iCount = oCommand.ExecuteNonQuery();
+                    int iCount = oCommand.ExecuteNonQuery();
                     if (SystemUtil.IsLogSqlTrue())
                     {
                         writeLogger(GetLogMsgBySQL(ptSqlStr) + iCount);
@@ -446,9 +445,9 @@ namespace com.dratetor.db
             }
         }
 
-        public override void rollbackTras()
+        public override void rollbackTrans()
         {
-            base.rollbackTras();
+            base.rollbackTrans();
             try
             {
                 if (!sfTransactionFlag && soTrans != null)
@@ -820,9 +819,9 @@ namespace com.dratetor.db
 
         }
 
-        public override void rollbackTras()
+        public override void rollbackTrans()
         {
-            base.rollbackTras();
+            base.rollbackTrans();
             try
             {
                 if (!sfTransactionFlag && soTrans != null)
@@ -1162,9 +1161,9 @@ namespace com.dratetor.db
             }
         }
 
-        public override void rollbackTras()
+        public override void rollbackTrans()
         {
-            base.rollbackTras();
+            base.rollbackTrans();
             try
             {
                 if (!sfTransactionFlag && soTrans != null)
@@ -1291,8 +1290,7 @@ namespace com.dratetor.db
                     }
 
                     soCommandParameters.Clear();
-                    int iCount = 0;
-                    iCount = oCommand.ExecuteNonQuery();
+                    int iCount = oCommand.ExecuteNonQuery();
                     if (SystemUtil.IsLogSqlTrue())
                     {
                         writeLogger(GetLogMsgBySQL(ptSqlStr) + iCount);
