@@ -22,7 +22,6 @@ namespace com.dratetor.util.sql
 
 			object KEY = typ.GetField("KEY").GetValue(zobj);
 			object DIRTY = KEY.GetType().GetField("DIRTY").GetValue(KEY);
-			System.Reflection.PropertyInfo[] pros = KEY.GetType().GetProperties();
 			System.Reflection.FieldInfo[] fis = KEY.GetType().GetField("DIRTY").FieldType.GetFields();
 			foreach(System.Reflection.FieldInfo fi in fis)
 			{
@@ -31,7 +30,7 @@ namespace com.dratetor.util.sql
 					vo = new SQLMetaVO();
 					vo.TABLE_NAME = typ.GetMethod("GetTableName").Invoke(zobj, null).ToString();
 					vo.COLUMN_NAME = fi.Name;
-					vo.DATA_TYPE = GetSQLFiledType(typ.GetProperty(fi.Name).PropertyType.Name);
+					vo.DATA_TYPE = GetSQLFieldType(typ.GetProperty(fi.Name).PropertyType.Name);
 					vo.VALUE = KEY.GetType().GetProperty(fi.Name).GetValue(KEY,null);
 
 					MetaVOAL.Add(vo);
@@ -48,7 +47,6 @@ namespace com.dratetor.util.sql
 			System.Type typ = zobj.GetType();
 
 			object DIRTY = typ.GetField("DIRTY").GetValue(zobj);
-			System.Reflection.PropertyInfo[] pros = typ.GetProperties();
 			System.Reflection.FieldInfo[] fis = typ.GetField("DIRTY").FieldType.GetFields();
 			foreach(System.Reflection.FieldInfo fi in fis)
 			{
@@ -57,7 +55,7 @@ namespace com.dratetor.util.sql
 					vo = new SQLMetaVO();
 					vo.TABLE_NAME = typ.GetMethod("GetTableName").Invoke(zobj, null).ToString();
 					vo.COLUMN_NAME = fi.Name;
-					vo.DATA_TYPE = GetSQLFiledType(typ.GetProperty(fi.Name).PropertyType.Name);
+					vo.DATA_TYPE = GetSQLFieldType(typ.GetProperty(fi.Name).PropertyType.Name);
 					vo.VALUE = zobj.GetType().GetProperty(fi.Name).GetValue(zobj,null);
 
 					MetaVOAL.Add(vo);
@@ -67,53 +65,33 @@ namespace com.dratetor.util.sql
 			return MetaVOAL;
 		}
 		
-		protected static SQLDataType GetSQLFiledType(string dotnettypename)
+		protected static SQLDataType GetSQLFieldType(string dotnettypename)
 		{
 			SQLDataType rtn = SQLDataType.STRING;
 
-			System.Collections.Hashtable table = new System.Collections.Hashtable(32, 0.5f);
-
-			table.Add("BOOLEAN",        0);
-			table.Add("BYTE",           1);
-			table.Add("SBYTE",          2);
-			table.Add("DECIMAL",        3);
-			table.Add("DOUBLE",         4);
-			table.Add("SINGLE",         5);
-			table.Add("INT32",          6);
-			table.Add("UINT32",         7);
-			table.Add("INT64",          8);
-			table.Add("UINT64",         9);
-			table.Add("INT16",          10);
-			table.Add("UINT16",         11);
-			table.Add("CHAR",           12);
-			table.Add("STRING",         13);
-			table.Add("DATETIME",           14);
-
-			string key = dotnettypename.Trim().ToUpper();
-			object code = table[key];
-			switch (code == null ? -1 : (int) code)
+			switch (dotnettypename.Trim().ToUpper())
 			{
-				case 0:
+				case "BOOLEAN":
 					rtn = SQLDataType.BOOLEAN;
 					break;
-				case 4:
-				case 5:
-				case 6:
-				case 7:
-				case 8:
-				case 9:
-				case 10:
-				case 11:
-				case 1:
-				case 2:
-				case 3:
+				case "DOUBLE":
+				case "SINGLE":
+				case "INT32":
+				case "UINT32":
+				case "INT64":
+				case "UINT64":
+				case "INT16":
+				case "UINT16":
+				case "BYTE":
+				case "SBYTE":
+				case "DECIMAL":
 					rtn = SQLDataType.NUMBER;
 					break;
-				case 12:
-				case 13:
+				case "CHAR":
+				case "STRING":
 					rtn = SQLDataType.STRING;
 					break;
-				case 14:
+				case "DATETIME":
 					rtn = SQLDataType.DATE;
 					break;
 				default:
