@@ -77,72 +77,72 @@ namespace com.dratetor.db.meta
 		public override ArrayList getTableMeta(string tableName)
 		{
 			string  METHOD_NAME = "com.dratetor.db.meta.DBMetaOracle.getTableMeta(string tableName)";
-			ArrayList l           = new ArrayList();
+			ArrayList retAL       = new ArrayList();
 			DBMetaOracleVO objDBMetaOracleVO  = new DBMetaOracleVO();
-			StringBuilder j       = new StringBuilder();
+			StringBuilder sql     = new StringBuilder();
 
 			try
 			{
 				//oracle 
-				j.Append(" SELECT T.*, TC.COMMENTS TABLECOMMENT, C.COMMENTS ");
-				j.Append(" FROM USER_TAB_COLUMNS T ");
-				j.Append(" left join USER_COL_COMMENTS C on ( T.TABLE_NAME = C.TABLE_NAME and T.COLUMN_NAME = C.COLUMN_NAME )");
-				j.Append(" left join USER_TAB_COMMENTS TC on (  T.TABLE_NAME = TC.TABLE_NAME )");
-				j.Append(" WHERE T.TABLE_NAME = '"+(tableName==null?null:tableName.Replace("'","''"))+"'");
-				j.Append(" ORDER BY COLUMN_ID ASC");
-				j.Append(" ");
+				sql.Append(" SELECT T.*, TC.COMMENTS TABLECOMMENT, C.COMMENTS ");
+				sql.Append(" FROM USER_TAB_COLUMNS T ");
+				sql.Append(" left join USER_COL_COMMENTS C on ( T.TABLE_NAME = C.TABLE_NAME and T.COLUMN_NAME = C.COLUMN_NAME )");
+				sql.Append(" left join USER_TAB_COMMENTS TC on (  T.TABLE_NAME = TC.TABLE_NAME )");
+				sql.Append(" WHERE T.TABLE_NAME = '"+(tableName==null?null:tableName.Replace("'","''"))+"'");
+				sql.Append(" ORDER BY COLUMN_ID ASC");
+				sql.Append(" ");
 				 
 				openConnection();
-        OracleDataReader objDataReader = (OracleDataReader)getDataReader(j.ToString());
+        OracleDataReader objDataReader = (OracleDataReader)getDataReader(sql.ToString());
         while(objDataReader!=null && objDataReader.Read()){
 			 objDBMetaOracleVO = mov_TtoV(objDataReader);                      
-			 l.Add(objDBMetaOracleVO);
+			 retAL.Add(objDBMetaOracleVO);
         }
         if(objDataReader!=null){
         	objDataReader.Close();
         }
         closeConnection();
-				return l;
+				return retAL;
 			
 			}
 			catch(Exception e)
 			{    
 				closeConnection();
-				mobjLZException = new LZException(METHOD_NAME,j.ToString(),e);
+				mobjLZException = new LZException(METHOD_NAME,sql.ToString(),e);
 				throw mobjLZException;
 			}
 		}
 		public override ArrayList getAllTables()
 		{
 			string  METHOD_NAME = "com.dratetor.db.meta.DBMetaOracle.getAllTables()";
-			ArrayList l           = new ArrayList();
+			ArrayList retAL       = new ArrayList();
 			DBMetaOracleVO objDBMetaOracleVO  = new DBMetaOracleVO();
-			StringBuilder j       = new StringBuilder();
+			StringBuilder sql     = new StringBuilder();
 
 			try
 			{
 				//oracle 
-				j.Append(" SELECT TABLE_NAME FROM USER_TABLES");
-				j.Append(" ");
+				sql.Append(" SELECT TABLE_NAME FROM USER_TABLES");
+				sql.Append(" ");
 				 
 				openConnection();
-				OracleDataReader objDataReader = (OracleDataReader)getDataReader(j.ToString());
+				OracleDataReader objDataReader = (OracleDataReader)getDataReader(sql.ToString());
 				while(objDataReader!=null && objDataReader.Read()){
 					   objDBMetaOracleVO = new DBMetaOracleVO();	                    
 					   objDBMetaOracleVO.TABLE_NAME = (String)DBUtil.convertNull(objDataReader["TABLE_NAME"],"STRING");
-					   l.Add(objDBMetaOracleVO);
+					   retAL.Add(objDBMetaOracleVO);
 				}
 				if(objDataReader!=null){
 					objDataReader.Close();//使用完毕需要关闭,否则下次使用还是以前的对象数据
 				}
 				closeConnection();
-				return l;
+				return retAL;
 			
 			}
 			catch(Exception e)
 			{    
 				closeConnection();
-				mobjLZException = new LZException(METHOD_NAME,j.ToString(),e);
+				mobjLZException = new LZException(METHOD_NAME,sql.ToString(),e);
 				throw mobjLZException;
 			}
 		}
