@@ -109,11 +109,10 @@ namespace com.dratetor.util
 							  Obj=new byte[8];    
 						  }
 					  }
-					  byte[]  by=new byte[8];
+					  byte[]  by=(byte[])Obj;
 					  int[] re=new int[64];	
 					  int i=7;
 					  ulong j=0;
-					  by=(byte[])Obj;
 					  for(int a=0;a<64;)
 					  {
 						  for(int k=0;k<8;k++)

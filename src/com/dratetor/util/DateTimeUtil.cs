@@ -13,9 +13,7 @@ namespace com.dratetor.util
     }
     public static string convertDateTime(DateTime dateTime,string format)
     {
-      string desDateTime="";
-        desDateTime=string.Format("{0:"+format+"}",dateTime);
-      return desDateTime;
+      return string.Format("{0:"+format+"}",dateTime);
     }
 
     /// <summary>

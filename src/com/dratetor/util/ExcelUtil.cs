@@ -28,7 +28,7 @@ namespace com.dratetor.util
           book.Sheets[i].Cell(0,j).SetValue(dataSet.Tables[i].Columns[j].ColumnName);
           book.Sheets[i].Cell(0,j).FontBold=true;
           book.Sheets[i].Cell(0,j).FillColor=Color.PaleGreen;
-          book.Sheets[i].Columns(short.Parse(j.ToString())).Width=1800;
+          book.Sheets[i].Columns((short)j).Width=1800;
           for(int k=0;k<dataSet.Tables[i].Rows.Count;k++) 
           {
             book.Sheets[i].Cell(k+1,j).SetValue(dataSet.Tables[i].Rows[k][j].ToString());

@@ -36,8 +36,7 @@ namespace com.dratetor.util
     {
       string strDefault = null;
       byte[] stbContent = new byte[65535];
-      int nLen = 0;
-      nLen = GetPrivateProfileString(strSection, strKey, strDefault, stbContent, stbContent.GetUpperBound(0), mstrINIFileFullFile);
+      int nLen = GetPrivateProfileString(strSection, strKey, strDefault, stbContent, stbContent.GetUpperBound(0), mstrINIFileFullFile);
       Encoding enc = Encoding.GetEncoding(932);
       string strContent = enc.GetString(stbContent, 0, nLen);
       return strContent;
@@ -54,8 +53,7 @@ namespace com.dratetor.util
         throw new ApplicationException("Ini File is invalid");
       ArrayList lstSection = new ArrayList();
       byte[] stbContent = new byte[16384];
-      int nLen = 0;
-      nLen = GetPrivateProfileString(null, null, null
+      int nLen = GetPrivateProfileString(null, null, null
         , stbContent, stbContent.GetUpperBound(0), fi.FullName);
       GetStringsFromBuffer(stbContent, nLen, lstSection);
       if (null != lstSection && 0 <= lstSection.Count)
@@ -75,8 +73,7 @@ namespace com.dratetor.util
         throw new ApplicationException("Ini File is invalid");
       SortedList sltContents = new SortedList();
       byte[] stbContent = new byte[16384];
-      int nLen = 0;
-      nLen = GetPrivateProfileString(strSection, null, null
+      int nLen = GetPrivateProfileString(strSection, null, null
         , stbContent, stbContent.GetUpperBound(0), fi.FullName);
       GetStringsFromBuffer(stbContent, nLen, fi.FullName, strSection, sltContents);
       if (null != sltContents && 0 <= sltContents.Count)

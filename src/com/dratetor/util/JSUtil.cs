@@ -203,7 +203,7 @@ namespace com.dratetor.util
         subStr+=" && event.srcElement.type!=''";
         sb.Append("");
         sb.Append( "<script language='javascript' for='document' event='onkeydown'>\r\n");
-        sb.Append( "if(event.keyCode==13 "+subStr+" )\r\n");
+        sb.Append( "if(event.keyCode=="+JS_ENT+" "+subStr+" )\r\n");
         sb.Append( "{\r\n");
         sb.Append( "event.keyCode=9;\r\n");
         sb.Append( "}\r\n");

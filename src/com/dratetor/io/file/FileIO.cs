@@ -270,12 +270,12 @@ namespace com.dratetor.io.file
 		}
 
 		private void CanNotWrite_LogOut(string filePath , string fileContent) {
-			string methodName = "[" + filePath + "]は書けません。";
+			string message = "[" + filePath + "]は書けません。";
 			string dataDetail = fileContent;
 			string separator = "===============================================================================";
 
 			LogOut(separator);
-			LogOut(methodName);
+			LogOut(message);
 			LogOut(dataDetail);
 			LogOut(separator);
 		}
