@@ -155,7 +155,7 @@ namespace com.dratetor.log
 					mstrOut = mstrOut.Trim() + "\r\n";
 					mstrOut += poLZException.TrackPath + "\r\n";
 					lock(mobjFileIO) {
-						mobjFileIO.OStringFileDefault(getLogPath(poLZException.LogFilePre),mstrOut.ToString(),System.IO.FileMode.Append);
+						mobjFileIO.OStringFileDefault(getLogPath(poLZException.LogFilePre),mstrOut,System.IO.FileMode.Append);
 					}
 				}
 			}
@@ -193,7 +193,7 @@ namespace com.dratetor.log
 					mstrOut += poLZException.TrackPath + "\r\n";
 					lock(mobjFileIO)
 					{
-						mobjFileIO.OStringFileDefault(getLogPath(poLZException.LogFilePre),mstrOut.ToString(),System.IO.FileMode.Append);
+						mobjFileIO.OStringFileDefault(getLogPath(poLZException.LogFilePre),mstrOut,System.IO.FileMode.Append);
 					}
 				}
 			}

@@ -159,21 +159,21 @@ namespace com.dratetor.server
 				moDratetorXMLParser.parseXML(configFile);
 
 				//サーバ関連XMLファイル解析実行
-				if(DratetorConfig.Server.Path != null && DratetorConfig.Server.Path.ToString().Trim().Length != 0)
+				if(DratetorConfig.Server.Path != null && DratetorConfig.Server.Path.Trim().Length != 0)
 				{
 					ServerXMLParser moServerXMLParser = new ServerXMLParser();
 					moServerXMLParser.parseXML(DratetorConfig.Server.Path);	
 				}
 
 				//フォワードXMLファイル解析実行
-				if(DratetorConfig.Page.Path != null && DratetorConfig.Page.Path.ToString().Trim().Length != 0)
+				if(DratetorConfig.Page.Path != null && DratetorConfig.Page.Path.Trim().Length != 0)
 				{
 					PageXMLParser moPageXMLParser= new PageXMLParser();
 					moPageXMLParser.parseXML(DratetorConfig.Page.Path);
 				}
 
 				//ログファイル解析実行
-				if(DratetorConfig.Log.Path != null && DratetorConfig.Log.Path.ToString().Trim().Length != 0)
+				if(DratetorConfig.Log.Path != null && DratetorConfig.Log.Path.Trim().Length != 0)
 				{
 					LogXMLParser moLogXMLParser= new LogXMLParser();
 					moLogXMLParser.parseXML(DratetorConfig.Log.Path);
@@ -181,7 +181,7 @@ namespace com.dratetor.server
 				}
 
 				//ユーザカスタムXMLファイル解析実行
-				if(DratetorConfig.CustomXML.Path != null && DratetorConfig.CustomXML.Path.ToString().Trim().Length != 0)
+				if(DratetorConfig.CustomXML.Path != null && DratetorConfig.CustomXML.Path.Trim().Length != 0)
 				{
 					CustomXMLParser moCustomXMLParser= new CustomXMLParser();
 					moCustomXMLParser.parseXML(DratetorConfig.CustomXML.Path);

@@ -198,7 +198,7 @@ namespace com.dratetor.framework.app
                                 lzex.PgID = this.PgID;
                             }
                             moLogHandling(lzex);
-                            Console_Out((LZException)objEx);
+                            Console_Out(lzex);
                         }
                         break;
                     default:

@@ -132,7 +132,7 @@ namespace com.dratetor.server.xml
 									moServerLog.Format = (moServerLog.Format == null) ? "" : moServerLog.Format.Trim().ToUpper();
 									if( moServerLog.Format.Trim().Length == 0 )
 									{
-										moServerLog.Format = "PLAIN";
+										moServerLog.Format = ServerLog.PLAIN;
 									}
 
 									ApplicationConfig.ServerLogSetup = moServerLog;
@@ -363,15 +363,15 @@ namespace com.dratetor.server.xml
 				return intTimeOut;
 			}
 
-			connstring = connstring.Substring(connstring.IndexOf("Connect Timeout=") + 16).ToString();
+			connstring = connstring.Substring(connstring.IndexOf("Connect Timeout=") + 16);
 
 			if(connstring.IndexOf(";") == -1)
 			{
-				timeout = connstring.ToString().Trim();
+				timeout = connstring.Trim();
 			}
 			else
 			{
-				timeout = connstring.Substring(0 ,connstring.IndexOf(";")).ToString().Trim();
+				timeout = connstring.Substring(0 ,connstring.IndexOf(";")).Trim();
 			}
 
 			try
