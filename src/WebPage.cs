@@ -254,7 +254,7 @@ namespace com.dratetor.web {
 				{
 					Session[ key ] = obj ;
 				}
-				else if ( ! key.Equals ( "LogHandling_NAME_21738940712653478127340283740173847020374" ) )
+				else if ( ! key.Equals ( log.Logger.LogHandling_NAME ) )
 				{
 					Session[ key ] = obj ; 
 				}
@@ -295,8 +295,8 @@ namespace com.dratetor.web {
 
 		protected void addCache ( string key ) 
 		{
-			System.Reflection.FieldInfo avfi = GetType().GetField( key  , ( System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public ) ) ;
-			if ( avfi == null ) 
+			System.Reflection.FieldInfo fieldInfo = GetType().GetField( key  , ( System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public ) ) ;
+			if ( fieldInfo == null ) 
 			{				
 				exception.LZException lzEx = new exception.LZException();
 				lzEx.PgID = PgID;
@@ -308,20 +308,20 @@ namespace com.dratetor.web {
 			if ( moObjs.ContainsKey ( key ) == true ) {
 				moObjs.Remove ( key ) ;
 			}
-			moObjs.Add ( key , avfi.GetValue ( this ) ) ;
+			moObjs.Add ( key , fieldInfo.GetValue ( this ) ) ;
 		}
 
 		private void getCache () 
 		{
 			if ( moObjs == null )
 			{
-				util.SystemUtil.WriteLogger ( "" , "[" + PgID + "/PgID_0283570364107237423]Session Timeout!(WebPage.getCache()->moObjs==null)"  ) ;
+				util.SystemUtil.WriteLogger ( "" , "[" + PgID + "/" + PgID_NAME + "]Session Timeout!(WebPage.getCache()->moObjs==null)"  ) ;
 				return ;
 			}
 			foreach ( string key in moObjs.Keys )
 			{
-				System.Reflection.FieldInfo avfi = GetType().GetField( key  , ( System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public ) ) ;
-				if ( avfi == null ) 
+				System.Reflection.FieldInfo fieldInfo = GetType().GetField( key  , ( System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public ) ) ;
+				if ( fieldInfo == null ) 
 				{
 					
 					exception.LZException lzEx = new exception.LZException();
@@ -331,7 +331,7 @@ namespace com.dratetor.web {
 					log.Logger.writeLogger( lzEx );
 					continue;
 				}
-				avfi.SetValue( this , moObjs[key] ) ;
+				fieldInfo.SetValue( this , moObjs[key] ) ;
 			}
 		}
 
@@ -610,10 +610,8 @@ namespace com.dratetor.web {
 
 		public void Tab_To_Enter( WebControl webControl )
 		{
-			string onkeydown = "";
-
 			//get current OnKeyDown value
-			onkeydown = webControl.Attributes["onkeydown"];
+			string onkeydown = webControl.Attributes["onkeydown"];
 			if( onkeydown == null )
 			{
 				onkeydown = "";
@@ -622,7 +620,7 @@ namespace com.dratetor.web {
 			//remove the original
 			webControl.Attributes.Remove( "onkeydown" );
 
-			webControl.Attributes.Add("onkeydown", onkeydown + "if(event.keyCode==13) event.keyCode=9;");
+			webControl.Attributes.Add("onkeydown", onkeydown + "if(event.keyCode==" + util.JSUtil.JS_ENT + ") event.keyCode=9;");
 		}
 
 		/// <summary>
@@ -700,8 +698,7 @@ namespace com.dratetor.web {
 			// 将焦点转移事件 (按下指定按键时将焦点转移至指定控 件) 的监测脚本添加至限定的输入框中
 
 			// get the OnKeyDown value of this text box first
-			string onkeydown = "";
-			onkeydown = webControl.Attributes["onkeydown"];
+			string onkeydown = webControl.Attributes["onkeydown"];
 			if( onkeydown == null )
 			{
 				onkeydown = "";

@@ -43,11 +43,11 @@ namespace com.dratetor.test
           
           switch (assertKB)
           {
-            case 1:
+            case KB_AreEqual:
               Assert.AreEqual(obj2, obj1, dirtyFields[i].Name);
               break;
 
-            case 2:
+            case KB_AreSame:
               Assert.AreSame(obj2, obj1, dirtyFields[i].Name);
               break;
 
