@@ -297,8 +297,7 @@ namespace com.dratetor.web.controls.number
         #endregion
         protected override void CreateChildControls()
         {
-            string regExp = "";
-            regExp = this.getRegExp();
+            string regExp = this.getRegExp();
 
             Controls.Clear();
 
