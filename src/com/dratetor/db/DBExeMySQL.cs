@@ -146,7 +146,7 @@ namespace com.dratetor.db
 		{
 			base.executeUpdate(ptSqlStr);
 			MySql.Data.MySqlClient.MySqlCommand objCommand=new MySql.Data.MySqlClient.MySqlCommand();
-			int num=0;
+			int iCount;
 			try
 			{
 				if(soConn!=null)
@@ -159,12 +159,12 @@ namespace com.dratetor.db
 						objCommand.Parameters.Add(param);
 					}
 					soCommandParameters.Clear();
-					num=objCommand.ExecuteNonQuery();
+					iCount=objCommand.ExecuteNonQuery();
 					if(SystemUtil.IsLogSqlTrue())
 					{
-						writeLogger(GetLogMsgBySQL(ptSqlStr)+num);
+						writeLogger(GetLogMsgBySQL(ptSqlStr)+iCount);
 					}
-					return num;
+					return iCount;
 				}
 				throw new Exception("コネクション対象はNULLです。");
 			}
