@@ -62,6 +62,7 @@ namespace com.dratetor.test
 
 			exe.Transaction = TransactionFlag.Begin;
 			Assert.Throws<Exception>(() => exe.Transaction = TransactionFlag.Begin);
+			exe.closeConnection();
 			exe.executeUpdate("INSERT INTO " + table + " (ID, NAME) VALUES (2, 'Rolled')");
 			exe.Transaction = TransactionFlag.RollBack;
 			exe.Transaction = TransactionFlag.Begin;

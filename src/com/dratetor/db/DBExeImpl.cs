@@ -44,7 +44,6 @@ namespace com.dratetor.db
 				{
 					if(sfTransactionFlag&&value==TransactionFlag.Begin)
 					{
-						sfTransactionFlag=false;
 						throw new Exception("トランザクションは再び開始できません。");
 					}
 					switch(value)
