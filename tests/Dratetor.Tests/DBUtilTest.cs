@@ -104,6 +104,8 @@ namespace com.dratetor.test
 			Assert.AreNotEqual(action.HashCodeID_Unique, other.HashCodeID_Unique);
 			action.SetTableName("ITEM");
 			Assert.AreEqual("ITEM", action.GetTableName());
+			action.ObjectCreateTime = new DateTime(2005, 4, 1);
+			Assert.AreEqual(new DateTime(2005, 4, 1), action.ObjectCreateTime);
 
 			Assert.IsFalse(DBUtil.IsPersistObject(action));
 			Assert.IsFalse(DBUtil.IsPersistObject(null));

@@ -24,21 +24,27 @@ namespace com.dratetor.db.oo
 		{
 			if(pobjDBZOAction!=null&&mobjZOPool!=null)
 			{
-				//if data object is new,put it to pool
-				if(!mobjZOPool.ContainsKey(pobjDBZOAction.HashCodeID_Unique))
+				lock(mobjZOPool)
 				{
-					mobjZOPool.Add(pobjDBZOAction.HashCodeID_Unique, pobjDBZOAction);
-				}else
-				{
-					//exist....remove it and push new  
-					removeZOPool(pobjDBZOAction.HashCodeID_Unique);
-					mobjZOPool.Add(pobjDBZOAction.HashCodeID_Unique, pobjDBZOAction);
+					//if data object is new,put it to pool
+					if(!mobjZOPool.ContainsKey(pobjDBZOAction.HashCodeID_Unique))
+					{
+						mobjZOPool.Add(pobjDBZOAction.HashCodeID_Unique, pobjDBZOAction);
+					}else
+					{
+						//exist....remove it and push new  
+						removeZOPool(pobjDBZOAction.HashCodeID_Unique);
+						mobjZOPool.Add(pobjDBZOAction.HashCodeID_Unique, pobjDBZOAction);
+					}
 				}
 			}
 		}
 		public static void removeZOPool(String pstrHashCodeID_Unique)
 		{
-			mobjZOPool.Remove(pstrHashCodeID_Unique);
+			lock(mobjZOPool)
+			{
+				mobjZOPool.Remove(pstrHashCodeID_Unique);
+			}
 			
 		}
 		public static DBZOAction getZOPool(String pstrHashCodeID_Unique)

@@ -71,7 +71,7 @@ namespace com.dratetor.framework.action
             }
             set
             {
-                mobjObjectCreateTime = System.DateTime.Now;
+                mobjObjectCreateTime = value;
             }
         }
 
