@@ -58,6 +58,7 @@ namespace com.dratetor.test
 
 			string behind = SQLUtil.SQLToMultiLine(Sql, false);
 			StringAssert.StartsWith("select\r\n    a.ID,\r\n    a.NAME,\r\n    b.QTY\r\nfrom\r\n", behind);
+			StringAssert.StartsWith("select\r\n    SQRT( b.QTY )\r\nfrom\r\n", SQLUtil.SQLToMultiLine("select SQRT(b.QTY) from STOCK b", true));
 		}
 
 		private static ItemZ NewItem()
@@ -84,6 +85,8 @@ namespace com.dratetor.test
 			Assert.AreEqual("UPDATE ITEM SET NAME = 'O''Neil', PRICE = 1.5, CREATED = '2005/04/01 9:30:00' WHERE 1 = 1 AND ID = 7 ", SQLUtil.SQLServerUpdate(z));
 			Assert.AreEqual("DELETE FROM ITEM WHERE 1 = 1 AND NAME = 'O''Neil' AND PRICE = 1.5 AND CREATED = '2005/04/01 9:30:00' ", SQLUtil.SQLServerDelete(z));
 			Assert.AreEqual("", SQLUtil.SQLServerSelect(new ItemZ()));
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			Assert.AreEqual("INSERT INTO ITEM (NAME, PRICE, CREATED )  VALUES ('O''Neil', 1.5, '2005/04/01 9:30:00' )", SQLUtil.SQLServerInsert(z));
 		}
 
 		[Test]
@@ -95,6 +98,8 @@ namespace com.dratetor.test
 			Assert.AreEqual("INSERT INTO ITEM (NAME, PRICE, CREATED )  VALUES ('O''Neil', 1.5, " + date + " )", SQLUtil.OracleInsert(z));
 			Assert.AreEqual("UPDATE ITEM SET NAME = 'O''Neil', PRICE = 1.5, CREATED = " + date + " WHERE 1 = 1 AND ID = 7 ", SQLUtil.OracleUpdate(z));
 			Assert.AreEqual("DELETE FROM ITEM WHERE 1 = 1 AND NAME = 'O''Neil' AND PRICE = 1.5 AND CREATED = " + date + " ", SQLUtil.OracleDelete(z));
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			Assert.AreEqual("INSERT INTO ITEM (NAME, PRICE, CREATED )  VALUES ('O''Neil', 1.5, " + date + " )", SQLUtil.OracleInsert(z));
 		}
 
 		[Test]
@@ -120,6 +125,9 @@ namespace com.dratetor.test
 			SQLUtil.DataSetToInsertSQL("ITEM", file, set, DBType.Oracle);
 			StringAssert.Contains("VALUES (1, 'O''Neil', TO_DATE('2005/04/01 0:00:00', 'yyyy/mm/dd hh24:mi:ss'), 1.5, '1');", File.ReadAllText(file));
 			StringAssert.Contains("VALUES (2, '', NULL, NULL, '0');", File.ReadAllText(file));
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			SQLUtil.DataSetToInsertSQL("ITEM", file, set, DBType.Oracle);
+			StringAssert.Contains("VALUES (1, 'O''Neil', TO_DATE('2005/04/01 0:00:00', 'yyyy/mm/dd hh24:mi:ss'), 1.5, '1');", File.ReadAllText(file));
 			Assert.Throws<NotSupportedException>(() => SQLUtil.DataSetToInsertSQL("ITEM", file, set, DBType.OleDB));
 			File.Delete(file);
 		}

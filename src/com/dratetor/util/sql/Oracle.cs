@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
@@ -22,13 +23,13 @@ namespace com.dratetor.util.sql
 					rtn = value.ToString();
 					break;
 				case SQLDataType.NUMBER:
-					rtn = value.ToString();
+					rtn = Convert.ToString(value, CultureInfo.InvariantCulture);
 					break;
 				case SQLDataType.STRING:
 					rtn = "'" + DBUtil.chgQuote(value.ToString()) + "'";
 					break;
 				case SQLDataType.DATE:
-					rtn = "TO_DATE('" + value.ToString() + "', 'YYYY/MM/DD HH24:MI:SS')";
+					rtn = "TO_DATE('" + ((DateTime)value).ToString("yyyy/MM/dd H:mm:ss", CultureInfo.InvariantCulture) + "', 'YYYY/MM/DD HH24:MI:SS')";
 					break;
 				default:
 					break;

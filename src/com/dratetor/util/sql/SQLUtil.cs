@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Data;
+using System.Globalization;
 using System.Runtime.ExceptionServices;
 using com.dratetor.io.file;
 using com.dratetor.db;
@@ -1172,6 +1173,8 @@ namespace com.dratetor.util.sql
                                 {
                                     goto default;
                                 }
+                                //日時は書式「yyyy/MM/dd H:mm:ss」で書く
+                                object objDate = dataSet.Tables[0].Rows[row][col] is DateTime ? ((DateTime)dataSet.Tables[0].Rows[row][col]).ToString("yyyy/MM/dd H:mm:ss", CultureInfo.InvariantCulture) : dataSet.Tables[0].Rows[row][col];
                                 switch (dbType)
                                 {
                                     case DBType.SQLServer:
@@ -1179,22 +1182,22 @@ namespace com.dratetor.util.sql
                                     case DBType.ODBC:
                                         if (col < dataSet.Tables[0].Columns.Count - 1)
                                         {
-                                            strSB.Append("'" + dataSet.Tables[0].Rows[row][col] + "', ");
+                                            strSB.Append("'" + objDate + "', ");
                                         }
                                         else
                                         {
-                                            strSB.Append("'" + dataSet.Tables[0].Rows[row][col] + "'");
+                                            strSB.Append("'" + objDate + "'");
                                         }
                                         break;
                                     case DBType.Oracle:
                                     case DBType.PostgreSQL:
                                         if (col < dataSet.Tables[0].Columns.Count - 1)
                                         {
-                                            strSB.Append("TO_DATE('" + dataSet.Tables[0].Rows[row][col] + "', 'yyyy/mm/dd hh24:mi:ss'), ");
+                                            strSB.Append("TO_DATE('" + objDate + "', 'yyyy/mm/dd hh24:mi:ss'), ");
                                         }
                                         else
                                         {
-                                            strSB.Append("TO_DATE('" + dataSet.Tables[0].Rows[row][col] + "', 'yyyy/mm/dd hh24:mi:ss')");
+                                            strSB.Append("TO_DATE('" + objDate + "', 'yyyy/mm/dd hh24:mi:ss')");
                                         }
                                         break;
                                     default:
@@ -1205,7 +1208,7 @@ namespace com.dratetor.util.sql
                             default:
                                 //NULLはNULL、ブール値は'1'か'0'にする
                                 object objValue = dataSet.Tables[0].Rows[row][col];
-                                objValue = objValue == DBNull.Value ? "NULL" : objValue is bool ? ((bool)objValue ? "'1'" : "'0'") : objValue;
+                                objValue = objValue == DBNull.Value ? "NULL" : objValue is bool ? ((bool)objValue ? "'1'" : "'0'") : Convert.ToString(objValue, CultureInfo.InvariantCulture);
                                 if (col < dataSet.Tables[0].Columns.Count - 1)
                                 {
                                     strSB.Append("" + objValue + ", ");
@@ -1234,7 +1237,7 @@ namespace com.dratetor.util.sql
         /// </summary>
         public static readonly string[] SQLFunctions = { "SUM", "COUNT","MAX","MIN","LEN","GETDATE","COALESCE","TO_CHAR","TO_DATE","TO_NUMBER",
             "TO_TIMESTAMP","SUBSTR","AVG","STDDEV","VARIANCE","LTRIM","RTRIM","TRIM","LOWER","UPPER","INITCAP","LENGTH","INSTR","ASCII","CHR",
-            "NVL","ABS","CEIL","FLOOR","MOD","POWER","SORT","EXP","LN","LOG","ROUND","TRUNC","SIGN","SIN","SINH","COS","COSH","TAN","TANH",
+            "NVL","ABS","CEIL","FLOOR","MOD","POWER","SQRT","EXP","LN","LOG","ROUND","TRUNC","SIGN","SIN","SINH","COS","COSH","TAN","TANH",
             "ACOS","ATAN","ATAN2","ASIN","SYSDATE","CURRENT_DATE","SYSTIMESTAMP","GREATEST",
             "LEAST","NEXT_DAY","LAST_DAY","MONTHS_BETWEEN","ISNULL","CONVERT","WITH","SUBSTRING","DATEDIFF"};
     }
