@@ -91,6 +91,11 @@ namespace com.dratetor.test
 			Assert.AreEqual("utf8", io.IFileString(file));
 			io.OByteFile(file, new byte[] { 1, 2, 3 }, FileMode.Create);
 			Assert.AreEqual(new byte[] { 1, 2, 3 }, io.IFileByte(file));
+			using (File.OpenRead(file))
+			{
+				Assert.AreEqual(new byte[] { 1, 2, 3 }, io.IFileByte(file));
+				Assert.AreEqual("\u0001\u0002\u0003", io.IFileString(file));
+			}
 			Assert.Catch(() => io.IFileString(Path.Combine(folder, "missing.txt")));
 		}
 

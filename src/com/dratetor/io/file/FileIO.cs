@@ -29,7 +29,7 @@ namespace com.dratetor.io.file
 			byte[] bytFileContent;
 			
 			try {
-				objFileStream = new FileStream(filePath, FileMode.Open);
+				objFileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
 				intFileLen = (int)(objFileStream.Length);
 				bytFileContent = new byte[intFileLen];
 				lock (this) {
@@ -93,7 +93,7 @@ namespace com.dratetor.io.file
 			
 			try {
 				lock (this) {
-					objFileStream = new FileStream(filePath, FileMode.Open);
+					objFileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
 					objReader = new StreamReader(objFileStream, Encoding.Default);
 					strFileContent = objReader.ReadToEnd();
 					
