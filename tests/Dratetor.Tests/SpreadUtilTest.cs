@@ -117,6 +117,8 @@ namespace com.dratetor.test
 			Assert.AreEqual("c.png", SpreadUtil.getImageCellImageURL(sheet, 3, 1));
 			SpreadUtil.setImageCellImageURL(sheet, 0, 1, "d.png");
 			Assert.AreEqual("d.png", SpreadUtil.getImageCellImageURL(sheet, 0, 1));
+			SpreadUtil.setButtonCellImageUrl(sheet, 2, "e.png");
+			Assert.AreEqual("e.png", SpreadUtil.getButtonCellType(sheet, 3, 2).ImageUrl);
 		}
 
 		[Test]

@@ -218,6 +218,11 @@ namespace com.dratetor.util.spread
 		public static void setButtonCellImageUrl(SheetView sheet, int column, string imageurl)
 		{
 			ButtonCellType cellType = (ButtonCellType)sheet.Cells[0, column, sheet.RowCount - 1, column].CellType;
+			if (cellType == null)
+			{
+				cellType = new ButtonCellType();
+				sheet.Cells[0, column, sheet.RowCount - 1, column].CellType = cellType;
+			}
 			cellType.ImageUrl = imageurl;
 		}
 
