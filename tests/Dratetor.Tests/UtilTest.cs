@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.IO;
 using System.Text;
+using System.Threading.Tasks;
 using NUnit.Framework;
 
 using com.dratetor.io.file;
@@ -42,6 +43,10 @@ namespace com.dratetor.test
 			CsvUtil.DataSetToCsv(file, set);
 			Assert.AreEqual("ID,NAME" + CharDef.KEY_ENT + "\"1\",\"a,\"\"b\"\"\"" + CharDef.KEY_ENT + "X" + CharDef.KEY_ENT,
 				File.ReadAllText(file));
+
+			table.Rows.Add(2, new string('x', 1 << 20));
+			Parallel.For(0, 8, i => CsvUtil.DataSetToCsv(file, set));
+			StringAssert.EndsWith("X" + CharDef.KEY_ENT, File.ReadAllText(file));
 		}
 
 		[Test]

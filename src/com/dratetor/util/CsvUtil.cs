@@ -54,7 +54,7 @@ namespace com.dratetor.util
           }
         }
         com.dratetor.io.file.FileIO fileIO=new com.dratetor.io.file.FileIO();
-        lock(fileIO)
+        lock(typeof(CsvUtil))
         {
           fileIO.OStringFileDefault(csvfilepath,sb.ToString(),System.IO.FileMode.Create);
         }

@@ -1224,7 +1224,7 @@ namespace com.dratetor.util.sql
                 }
 
                 FileIO objFileIO = new FileIO();
-                lock (objFileIO)
+                lock (typeof(SQLUtil))
                 {
                     objFileIO.OStringFileDefault(sqlfilepath, strSB.ToString(), System.IO.FileMode.Create);
                 }
