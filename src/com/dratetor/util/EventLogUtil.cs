@@ -25,6 +25,7 @@ namespace com.dratetor.util
       eventLog.MachineName=machinename;
       eventLog.Log=log;
       eventLog.WriteEntry(message,eventLogEntryType);
+      eventLog.Close();
     }
     /// <summary>
     /// エベントログを書き込みます
@@ -37,6 +38,7 @@ namespace com.dratetor.util
       //ソースは「Dratetor」です
       eventLog.Source="Dratetor";
       eventLog.WriteEntry(message,eventLogEntryType);
+      eventLog.Close();
     }
     /// <summary>
     /// 書き込み以外のエベントログを削除します

@@ -16,7 +16,7 @@ namespace com.dratetor.util
     public static string NumberValue(int numbercount)
     {
       System.Threading.Thread.Sleep(1);
-      Random ram = new Random((int) DateTime.Now.Ticks);
+      Random ram = new Random(Guid.NewGuid().GetHashCode());
       string strReturn="";
       int i;
       for(i=0;i<numbercount;i++)
@@ -37,7 +37,7 @@ namespace com.dratetor.util
       string codestring="abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
       string strReturn="";
       System.Threading.Thread.Sleep(1);
-      Random ram = new Random((int) DateTime.Now.Ticks);
+      Random ram = new Random(Guid.NewGuid().GetHashCode());
       int i;
       for(i=0;i<numbercount;i++)
       {
@@ -56,7 +56,7 @@ namespace com.dratetor.util
       string codestring="abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
       string strReturn="";
       System.Threading.Thread.Sleep(1);
-      Random ram = new Random((int) DateTime.Now.Ticks);
+      Random ram = new Random(Guid.NewGuid().GetHashCode());
       int i;
       for(i=0;i<numbercount;i++)
       {
