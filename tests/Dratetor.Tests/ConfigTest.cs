@@ -33,7 +33,8 @@ namespace com.dratetor.test
 			Assert.AreEqual("Dratetor Test", CustomXMLConfig.getKeyValue("Title"));
 			Assert.AreEqual("test@127.0.0.1", CustomXMLConfig.getKeyValue("Mail", "From"));
 			Assert.AreEqual("Blue", CustomXMLConfig.getKeyValueCutNull("Linked", "Color"));
-			Assert.Catch(() => CustomXMLConfig.getKeyValue("Missing"));
+			Assert.AreEqual("「Missing」値は空値です。", Assert.Catch(() => CustomXMLConfig.getKeyValue("Missing")).Message);
+			Assert.AreEqual("「Mail.Missing」値は空値です。", Assert.Catch(() => CustomXMLConfig.getKeyValue("Mail", "Missing")).Message);
 			Assert.Catch(() => CustomXMLConfig.getKeyValue("NoSection", "From"));
 			Assert.Catch(() => CustomXMLConfig.getKeyValue(""));
 			Assert.AreEqual("", CustomXMLConfig.getKeyValueCutNull("Missing"));
@@ -56,6 +57,7 @@ namespace com.dratetor.test
 
 			Assert.Catch(() => CustomXMLConfig.setKeyValue("Missing", "x"));
 			Assert.Catch(() => CustomXMLConfig.setKeyValue("NoSection", "Color", "x"));
+			Assert.AreEqual("「Linked.Missing」は存在していません。", Assert.Catch(() => CustomXMLConfig.setKeyValue("Linked", "Missing", "x")).Message);
 		}
 
 		[Test]
@@ -63,7 +65,7 @@ namespace com.dratetor.test
 		{
 			StringAssert.StartsWith("[%PgID%]", LogConfig.getLog());
 			StringAssert.StartsWith("UPPER [%PGID%]", LogConfig.getLog("Upper"));
-			Assert.Catch(() => LogConfig.getLog("Unknown"));
+			Assert.AreEqual("「Unknown」ログパターンは空値です。", Assert.Catch(() => LogConfig.getLog("Unknown")).Message);
 			Assert.Catch(() => LogConfig.getLog(""));
 		}
 

@@ -196,7 +196,7 @@ namespace com.dratetor.server
 		/// <returns>キーの値を取得し</returns>
 		public static string getKeyValue(string key)
 		{
-			if( key != null && key.Trim().Length != 0 )
+			if( key != null && key.Trim().Length != 0 && CustomXMLConfig.CustomXMLSection.Section[key] != null )
 			{
 				return ((com.dratetor.server.config.CustomProperty)CustomXMLConfig.CustomXMLSection.Section[key]).Value;
 			}
@@ -222,7 +222,7 @@ namespace com.dratetor.server
 			if(section != null && section.Trim().Length != 0 && key != null && key.Trim().Length != 0)
 			{
 				com.dratetor.server.config.CustomSection moCustomSection= (com.dratetor.server.config.CustomSection)soCustomSectiones[section];
-				if( moCustomSection != null)
+				if( moCustomSection != null && moCustomSection.Section[key] != null)
 				{
 					return ((com.dratetor.server.config.CustomProperty)moCustomSection.Section[key]).Value;
 				}
@@ -293,6 +293,11 @@ namespace com.dratetor.server
 				com.dratetor.server.config.CustomSection moCustomSection= (com.dratetor.server.config.CustomSection)soCustomSectiones[section];
 				if( moCustomSection != null)
 				{
+					if(moCustomSection.Section[key] == null)
+					{
+						throw new Exception("「" + section + "."+ key + "」は存在していません。");
+					}
+
 					((com.dratetor.server.config.CustomProperty)moCustomSection.Section[key]).Value = keyvalue;
 					CustomXMLConfig.saveKeyValue(section , key , keyvalue);
 				}

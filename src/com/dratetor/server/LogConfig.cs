@@ -110,7 +110,7 @@ namespace com.dratetor.server
 		{
 			if(logName != null && logName.Trim().Length != 0)
 			{
-				string logContent = LogConfig.LogContents[logName].ToString() ;
+				string logContent = (string)LogConfig.LogContents[logName] ;
 				if(logContent != null && logContent.Trim().Length != 0)
 				{
 					return logContent;
