@@ -95,6 +95,7 @@ namespace com.dratetor.test
 				+ "</Modules></App>");
 			Exception e = Assert.Catch(() => AppEnv.initEnv(file));
 			StringAssert.Contains("「M」もう存在しています", e.Message);
+			File.WriteAllText(file, "<App></App>");
 		}
 
 		[Test]

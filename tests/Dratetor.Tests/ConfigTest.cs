@@ -6,6 +6,7 @@ using com.dratetor.db;
 using com.dratetor.server;
 using com.dratetor.server.config;
 using com.dratetor.server.monitor;
+using com.dratetor.server.xml;
 
 namespace com.dratetor.test
 {
@@ -58,6 +59,16 @@ namespace com.dratetor.test
 			Assert.Catch(() => CustomXMLConfig.setKeyValue("Missing", "x"));
 			Assert.Catch(() => CustomXMLConfig.setKeyValue("NoSection", "Color", "x"));
 			Assert.AreEqual("「Linked.Missing」は存在していません。", Assert.Catch(() => CustomXMLConfig.setKeyValue("Linked", "Missing", "x")).Message);
+		}
+
+		[Test]
+		public void TheParserClosesTheFileItRead()
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "<Log-Config><Log Name=\"A\"/></Log-Config>");
+			new XMLParser().parseXML(file);
+			File.WriteAllText(file, "<Log-Config></Log-Config>");
+			File.Delete(file);
 		}
 
 		[Test]

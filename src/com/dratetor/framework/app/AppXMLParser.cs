@@ -22,8 +22,9 @@ namespace com.dratetor.framework.app
 			string mstrServerXml = "";
 			AppModules mobjAppModules = new AppModules();
 			AppModule mobjAppModule = new AppModule();
+			XmlTextReader mobjReader = null;
 			try {
-				XmlTextReader mobjReader = new XmlTextReader(fileXML);
+				mobjReader = new XmlTextReader(fileXML);
 				mobjReader.XmlResolver = null;
 				while (mobjReader.Read()) {
 					switch (mobjReader.NodeType) {
@@ -102,6 +103,10 @@ namespace com.dratetor.framework.app
 				}
 			} catch(Exception caught) {
 				throw caught;
+			} finally {
+				if (mobjReader != null) {
+					mobjReader.Close();
+				}
 			}
 		}
 	}

@@ -28,7 +28,7 @@ namespace com.dratetor.server.xml
 		/// </summary>
 		public virtual void  parseXML(string fileXML)
 		{
-			XmlTextReader objXmlTextReader;
+			XmlTextReader objXmlTextReader = null;
 			try
 			{
                 objXmlTextReader = new XmlTextReader(fileXML);
@@ -77,6 +77,13 @@ namespace com.dratetor.server.xml
 			catch (Exception exception)
 			{
 				throw exception;
+			}
+			finally
+			{
+				if (objXmlTextReader != null)
+				{
+					objXmlTextReader.Close();
+				}
 			}
 		}
 		
