@@ -157,10 +157,7 @@ namespace com.dratetor.web {
 			{
 				lock ( Session )
 				{
-					foreach ( string key in moObjs.Keys )
-					{
-						Session.Remove ( key ) ;
-					}
+					Session.Remove ( moObjs_NAME ) ;
 				}
 			}
 		}

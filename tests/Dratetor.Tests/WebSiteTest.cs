@@ -127,10 +127,17 @@ namespace com.dratetor.test
 			Click("btnReload", Fields(""));
 			Assert.AreEqual("2", Label(page, "lblCounter"));
 			Assert.AreEqual("Taro", InputValue(page, "txtName"));
+			string before = page;
 
 			Click("btnNext", Fields("42"));
 			Assert.AreEqual("/Second.aspx", address.AbsolutePath);
 			Assert.AreEqual("Arrived through the forward Second.aspx", Label(page, "lblArrived"));
+
+			// the forward drops the page's cache: a post-back of the page left behind starts again
+			page = before;
+			address = new Uri(new Uri(SiteUrl), "Default.aspx");
+			Click("btnReload", Fields(""));
+			Assert.AreEqual("1", Label(page, "lblCounter"));
 		}
 
 		[Test]
